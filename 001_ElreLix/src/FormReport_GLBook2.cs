@@ -1,0 +1,415 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+using wr_DBNAGA1;
+using wr_Library1;
+
+namespace ElreLix
+{
+    public partial class FormReport_GLBook2 : Form
+    {
+        public FormReport_GLBook2()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Doubles single quotes so the value stays inside a SQL string literal.
+        /// </summary>
+        private static string SqlText(string s)
+        {
+            return s.Replace("'", "''");
+        }
+
+        private void FormReport_GLBook2_Load(object sender, EventArgs e)
+        {
+            // The designer's placeholder items are removed so that only database values remain.
+            ckb_bg_type.Items.Clear();
+            ckb_dep_id.Items.Clear();
+            ckb_fund_id.Items.Clear();
+
+            string[] sgb = new wr_ACBookType().GBNameAll("");
+            for (int i = 0; i < sgb.Length; i++)
+            {
+                ckb_bg_type.Items.Add(sgb[i]);
+            }
+
+            DB_MIS1_WS w01 = new DB_MIS1_WS();
+            DataSet ds;
+
+            // The pattern '__000' keeps only department ids whose last three characters are 000.
+            ds = w01.SQLSelect("select * from mis.Department where dep_id like '__000' order by dep_id ");
+            if (ds.Tables.Count > 0)
+            {
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                    {
+                        // Items are stored as "id, name". The print step relies on the id being
+                        // the leading characters.
+                        ckb_dep_id.Items.Add(ds.Tables[0].Rows[i]["Dep_Id"].ToString() + ", " + ds.Tables[0].Rows[i]["Dep_Name"].ToString().Trim());
+                    }
+                }
+            }
+
+            ds = w01.SQLSelect("select * from mis.Fund order by Fund_id ");
+            if (ds.Tables.Count > 0)
+            {
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                    {
+                        ckb_fund_id.Items.Add(ds.Tables[0].Rows[i]["Fund_Id"].ToString() + ", " + ds.Tables[0].Rows[i]["Fund_Name"].ToString().Trim());
+                    }
+                }
+            }
+
+        }
+        private void findDate1_Click(object sender, EventArgs e)
+        {
+            wr_Calendar fd = new wr_Calendar(); ;
+            fd.ShowDialog(this);
+            string s = fd.getThaiDate();
+            // Only a 10-character result is accepted. Any other result from the calendar,
+            // including a closed dialog, leaves the text box unchanged.
+            if (s.Trim().Length == 10)
+            {
+                txt_date1.Text = s;
+            }
+        }
+
+        private void findDate2_Click(object sender, EventArgs e)
+        {
+            wr_Calendar fd = new wr_Calendar(); ;
+            fd.ShowDialog(this);
+            string s = fd.getThaiDate();
+            if (s.Trim().Length == 10)
+            {
+                txt_date2.Text = s;
+            }
+        }
+
+        private void bt_print_Click(object sender, EventArgs e)
+        {
+            // Both dates need at least 10 characters because Substring(6, 4) reads up to index 9.
+            // Anything after the tenth character is ignored.
+            if (txt_date1.Text.Trim().Length >= 10 && txt_date2.Text.Trim().Length >= 10)
+            {
+                string sdate1 = txt_date1.Text.Trim();
+                string sdate2 = txt_date2.Text.Trim();
+
+                // Turns a dd/MM/yyyy entry into yyyyMMdd so that plain string comparison in SQL
+                // sorts by date. For example, "31/12/2020" becomes "20201231". The query rebuilds
+                // GLBook_Date into the same shape before comparing.
+                sdate1 = sdate1.Substring(6, 4) + sdate1.Substring(3, 2) + sdate1.Substring(0, 2);
+                sdate2 = sdate2.Substring(6, 4) + sdate2.Substring(3, 2) + sdate2.Substring(0, 2);
+
+                string condition01 = "";
+                string condition02 = "";
+
+                #region +++ สร้าง query +++
+                if (ckb_bg_type.CheckedItems.Count > 0)
+                {
+                    // Each budget type item starts with a one-character code, so "A, ..." becomes
+                    // 'A'.
+                    condition01 = "'" + SqlText(ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1)) + "'";
+                    for (int i = 1; i < ckb_bg_type.CheckedItems.Count; i++)
+                    {
+                        condition01 = condition01 + ",'" + SqlText(ckb_bg_type.CheckedItems[i].ToString().Substring(0, 1)) + "'";
+                    }
+                }
+                else
+                {
+                    // When nothing is checked, every listed budget type is used. This needs at
+                    // least one item in the list, since Items[0] is read.
+                    condition01 = "'" + SqlText(ckb_bg_type.Items[0].ToString().Substring(0, 1)) + "'";
+                    for (int i = 1; i < ckb_bg_type.Items.Count; i++)
+                    {
+                        condition01 = condition01 + ",'" + SqlText(ckb_bg_type.Items[i].ToString().Substring(0, 1)) + "'";
+                    }
+                }
+                if (ckb_dep_id.CheckedItems.Count > 0)
+                {
+                    // A department filter is added only when departments are checked. The id is
+                    // the first 5 characters of the item text.
+                    condition02 = " and a.Dep_Id in ('"+ SqlText(ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5)) + "'";
+                    for (int i = 1; i < ckb_dep_id.CheckedItems.Count; i++)
+                    {
+                        condition02 = condition02 + ",'" + SqlText(ckb_dep_id.CheckedItems[i].ToString().Substring(0, 5)) + "'";
+                    }
+                    condition02 = condition02 + ") ";
+                }
+
+
+                if (ckb_fund_id.CheckedItems.Count > 0)
+                {
+                    // A fund filter is added only when funds are checked. The id is the first 2
+                    // characters of the item text.
+                    condition02 = condition02 + " and a.Fund_Id in ('"+ SqlText(ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2)) + "'";
+                    for (int i = 1; i < ckb_fund_id.CheckedItems.Count; i++)
+                    {
+                        condition02 = condition02 + ",'" + SqlText(ckb_fund_id.CheckedItems[i].ToString().Substring(0, 2)) + "'";
+                    }
+                    condition02 = condition02 + ") ";
+                }
+
+                bool blnRec = false;
+                DB_MIS1_WS ws01 = new DB_MIS1_WS();
+                string strSQL = "";
+
+                // The query nests three joins, all keyed on Account_No plus SubAcc_Id. The
+                // innermost lists every pair that has any item matching the filters. The chart
+                // then adds the names. Next come the sums from the fixed start up to, but not
+                // including, sdate1. Last come the sums from sdate1 to sdate2, both ends included.
+                // isnull turns a pair with no movement in a range into 0.00 instead of NULL.
+                strSQL = "select a.*," + 
+                    "isnull(b.DR_Amount,0.00) as DR_Amount, isnull(b.CR_Amount,0.00) as CR_Amount, (isnull(b.DR_Amount,0.00)-isnull(b.CR_Amount,0.00)) as BL_Amount" + 
+                    " from ";
+                strSQL = strSQL + "( ";
+                strSQL = strSQL + "select a.*,isnull(b.INC_DR_Amount,0.00) as INC_DR_Amount, isnull(b.INC_CR_Amount,0.00) as INC_CR_Amount, (isnull(b.INC_DR_Amount,0.00)-isnull(b.INC_CR_Amount,0.00)) as INC_BL_Amount from " +
+                    " ";
+                strSQL = strSQL + "( ";
+                strSQL = strSQL + "select a.Account_No,b.Account_name,a.SubAcc_Id,b.SubAcc_Name,b.Refer_No from " +
+                    " ";
+                strSQL = strSQL + "( ";
+
+                strSQL = strSQL + "SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count FROM mis.GL_Book1_Item a " +
+                    "Left Join mis.GL_Book1_Head b " +
+                    "ON a.GLBook_No   = b.GLBook_No  " +
+                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X')  " +
+                    "group by a.Account_No, a.SubAcc_Id  ";
+                strSQL = strSQL + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
+                strSQL = strSQL + ") a left join " +
+                    " ";
+                strSQL = strSQL + "( ";
+
+                strSQL = strSQL + "SELECT a.Account_No, a.SubAcc_Id, " +
+                    "SUM(a.DR_Amount) AS INC_DR_Amount," +
+                    "SUM(a.CR_Amount) AS INC_CR_Amount " +
+                    "FROM    mis.GL_Book1_Item a " +
+                    "Left Join " +
+                    "mis.GL_Book1_Head b " +
+                    "ON a.GLBook_No = b.GLBook_No " +
+                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + SqlText(sdate1) + "') " +
+                    "GROUP BY a.Account_No, " +
+                    "a.SubAcc_Id  ";
+                strSQL = strSQL + ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
+                strSQL = strSQL + ") a left join " +
+                    " ";
+                strSQL = strSQL + "( ";
+
+                strSQL = strSQL + "SELECT a.Account_No, a.SubAcc_Id, " +
+                    "SUM(a.DR_Amount) AS DR_Amount," +
+                    "SUM(a.CR_Amount) AS CR_Amount " +
+                    "FROM " +
+                    "mis.GL_Book1_Item a " +
+                    "Left Join " +
+                    "mis.GL_Book1_Head b " +
+                    "ON a.GLBook_No = b.GLBook_No " +
+                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + SqlText(sdate1) + "' and (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + SqlText(sdate2) + "') " +
+                    "GROUP BY a.Account_No, " +
+                    "a.SubAcc_Id ";
+                strSQL = strSQL + ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
+
+                strSQL = strSQL + " ORDER BY a.Account_No, a.SubAcc_Id ";
+                #endregion
+
+                DataSet ds = ws01.SQLSelect(strSQL);
+
+                // The report is built only when the query returns at least one row. Otherwise a
+                // "no data" message is shown.
+                if (ds.Tables.Count > 0)
+                {
+                    if (ds.Tables[0].Rows.Count > 0)
+                    {
+                        blnRec = true;
+                    }
+                }
+
+                if (blnRec == true)
+                {
+                    ArrayList paList01 = new ArrayList();
+                    ArrayList paList02 = new ArrayList();
+                    string[] pr02;
+                    double cur_amt = 0.00;
+
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                    { 
+                        string str01 = "";
+                        if (ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim().Length > 0)
+                        {
+                            str01 = ", " + ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim() + ", " + ds.Tables[0].Rows[i]["SubAcc_Name"].ToString().Trim();      
+                        }
+                        if (ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim().Length > 0)
+                        {
+                            str01 = " (" + ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim() + ")";
+                        }
+
+                        // Only accounts starting with "4" (first column) or "5" (second column)
+                        // reach the sheet. Rows with any other prefix are dropped.
+                        if (ds.Tables[0].Rows[i]["Account_No"].ToString().Trim().Substring(0, 1) == "4")
+                        {
+                            pr02 = new string[3];
+                            pr02[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
+                            pr02[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + str01;
+                            // Net balance is the opening DR minus CR, plus the period DR minus CR.
+                            // For example, an opening of 100 DR and 30 CR with a period of 50 DR
+                            // and 20 CR gives 100.00.
+                            cur_amt = double.Parse(ds.Tables[0].Rows[i]["INC_DR_Amount"].ToString().Trim());
+                            cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["INC_CR_Amount"].ToString().Trim());
+                            cur_amt = cur_amt + double.Parse(ds.Tables[0].Rows[i]["DR_Amount"].ToString());
+                            cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["CR_Amount"].ToString());
+                            pr02[2] = cur_amt.ToString("0.00").Trim();
+
+                            paList01.Add(pr02);
+                        }
+                        else if (ds.Tables[0].Rows[i]["Account_No"].ToString().Trim().Substring(0, 1) == "5")
+                        {
+                            pr02 = new string[3];
+                            pr02[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
+                            pr02[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + str01;
+                            cur_amt = double.Parse(ds.Tables[0].Rows[i]["INC_DR_Amount"].ToString().Trim());
+                            cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["INC_CR_Amount"].ToString().Trim());
+                            cur_amt = cur_amt + double.Parse(ds.Tables[0].Rows[i]["DR_Amount"].ToString());
+                            cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["CR_Amount"].ToString());
+                            pr02[2] = cur_amt.ToString("0.00").Trim();
+
+                            paList02.Add(pr02);
+                        }
+                    }
+
+                    object oMissing = System.Reflection.Missing.Value;
+
+                    this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                    Excel.Application oExcel = null;
+                    Type oType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
+                    oExcel = (Excel.Application)Activator.CreateInstance(oType);
+
+                    // Excel stays hidden while cells are filled and is only shown once the
+                    // workbook has been written.
+                    oExcel.Visible = false;
+
+                    string sNewFileName = @"C:\GarriRoAccount\Reports\ListGLBook2_p.xls";
+                    string sTempFileName = @"C:\GarriRoAccount\Reports\ListGLBook2.xls";
+                    // The template is copied over the working file on every run, so filling the
+                    // sheet never changes the template. An existing copy is overwritten.
+                    System.IO.File.Copy(sTempFileName, sNewFileName, true);
+
+                    try
+                    {
+                        Excel.Workbook pp = oExcel.Workbooks.Open(sNewFileName, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
+
+                        Excel.Worksheet sh = (Excel.Worksheet)pp.Sheets["Sheet1"];
+
+                        try
+                        {
+                            Excel.Range dg, dg2;
+                            // The template holds 10 data rows. Extra rows are inserted for the
+                            // longer of the two lists, so 14 revenue rows and 6 expense rows
+                            // insert 4 rows.
+                            int max_Row = Math.Max(paList01.Count, paList02.Count);
+                            int nRowIns = 0;
+                            if (max_Row > 10)
+                            {
+                                nRowIns = max_Row - 10;
+                            }
+                            // Rows go in at row 6, inside the data area, so that whatever sits
+                            // below the data is pushed down rather than overwritten.
+                            dg = sh.Range["A6", "J6"];
+                            dg2 = dg.EntireRow;
+                            for (int V = 0; V < nRowIns; V++)
+                            {
+                                dg2.Insert(Excel.XlInsertShiftDirection.xlShiftDown, oMissing);
+                            }
+
+
+
+
+                            string strBGType = "(รวมทุกงบ)";
+
+                            // The heading names the budget types only when some, but not all, are
+                            // checked. No checks, or all checks, print the "all budgets" text.
+                            if (ckb_bg_type.CheckedItems.Count > 0 && ckb_bg_type.CheckedItems.Count < ckb_bg_type.Items.Count)
+                            {
+
+                                strBGType = "";
+                                for (int X = 0; X < ckb_bg_type.CheckedItems.Count; X++)
+                                {
+                                    if (strBGType.Length > 0)
+                                    {
+                                        // Substring(3) drops the leading "X, " code and separator,
+                                        // leaving just the name.
+                                        strBGType = strBGType + ", " + ckb_bg_type.CheckedItems[X].ToString().Substring(3).Trim();
+                                    }
+                                    else
+                                    {
+                                        strBGType = strBGType + ckb_bg_type.CheckedItems[X].ToString().Substring(3).Trim();
+                                    }
+                                }
+                                strBGType = "(" + strBGType + ")";
+                            }
+                            sh.Cells[2, 1] = "ประจำวันที่ " + txt_date1.Text + " ถึงวันที่ " + txt_date2.Text + "  " + strBGType;
+
+                            int i_exc;
+                            // Both lists start at row 5 and fill their own columns independently.
+                            // A revenue line and an expense line on the same row are unrelated.
+                            i_exc = 5;
+                            for (int X = 0; X < paList01.Count; X++)
+                            {
+                                pr02 = (string[])paList01[X];
+
+                                sh.Cells[i_exc, 1] = pr02[0];
+                                sh.Cells[i_exc, 2] = pr02[1];
+                                // Revenue is written as an abs() formula, so a negative net such
+                                // as -1500.00 shows as 1500. Expense amounts in column 6 keep
+                                // their sign.
+                                sh.Cells[i_exc, 3] = "=abs(" + pr02[2] + ")";
+
+                                i_exc = i_exc + 1;
+                            }
+                            i_exc = 5;
+                            for (int X = 0; X < paList02.Count; X++)
+                            {
+                                pr02 = (string[])paList02[X];
+
+                                sh.Cells[i_exc, 4] = pr02[0];
+                                sh.Cells[i_exc, 5] = pr02[1];
+                                sh.Cells[i_exc, 6] = pr02[2];
+
+                                i_exc = i_exc + 1;
+                            }
+
+
+                        }
+
+                        catch
+                        {
+                        }
+
+                        oExcel.Visible = true;
+                    }
+                    catch
+                    {
+
+                    }
+                 
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                }
+                else
+                {
+                    MessageBox.Show(this, "ไม่มีข้อมูล!");
+                }
+
+
+
+            }
+        }
+
+        private void bt_cancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
