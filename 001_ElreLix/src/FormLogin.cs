@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using wr_Library1;
 using wr_DBNAGA1;
 
 namespace ElreLix

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using wr_Library1;
 using wr_DBNAGA1;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using wr_DBNAGA1;
-using wr_Library1;
 
 namespace ElreLix
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using wr_Lib1.Numeric;
 using wr_DBNAGA1;
 
 namespace ElreLix

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using wr_DBNAGA1;
-using wr_Lib1.Numeric;
 
 namespace ElreLix
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
 
-using wr_Library1;
 using wr_DBNAGA1;
 
 namespace ElreLix

@@ -5,8 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using wr_Lib1;
-using wr_Lib1.Controls;
-using wr_Data1;
+using ThaiFunction = wr_Lib1.ThaiFunction;
 using wr_DBNAGA1;
 
 namespace ElreLix

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using wr_Lib1;
-using wr_Lib1.Controls;
-using wr_Lib1.ThaiBaht;
-using wr_Lib1.ImportLibrary1;
-using wr_Lib1.ThaiMoney;
-using wr_Lib1.AccountLibrary;
 using wr_DBNAGA1;
 using System.Data;
-using wr_Library1;
 
 namespace ElreLix
 {

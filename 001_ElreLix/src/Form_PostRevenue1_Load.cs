@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using wr_Lib1;
-using wr_Lib1.Controls;
 namespace ElreLix
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using wr_Lib1.ThaiFunction;
-using wr_Lib1.Numeric;
 using wr_DBNAGA1;
 using Naga_OfficeLib1.msOffice;
 using Naga_OfficeLib1;

@@ -1,5 +1,4 @@
 using wr_Lib1;
-using wr_Lib1.Numeric;
 using wr_Lib1.ThaiFunction;
 using System.Windows.Forms;
 using System.Drawing;

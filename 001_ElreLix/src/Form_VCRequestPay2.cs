@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using wr_Lib1;
-using wr_Lib1.Numeric;
 using wr_Lib1.ThaiFunction;
 using wr_DBNAGA1;
 using System.Data;
