@@ -731,7 +731,7 @@ namespace ElreLix
 			}
 			else
 			{
-				wr_Lib1.Box.ErrorBox n = new wr_Lib1.Box.ErrorBox(this,"ระบบข้อมูลไม่ถูกต้อง!");
+				ErrorBox n = new ErrorBox(this,"ระบบข้อมูลไม่ถูกต้อง!");
 				DisableAllControls();
 			}
         }
@@ -1967,7 +1967,7 @@ namespace ElreLix
 		{
             if (cbb_bg_type.Text.Trim().Length <= 0)
             {
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
+                ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
             }
             else
             {
@@ -2035,7 +2035,7 @@ namespace ElreLix
 			{
 				for (int i=0;i<table.Rows.Count;i++)
 				{
-					sAmt += (new wr_Lib1.Numeric.Val(table.Rows[i][5].ToString())).getDouble();
+					sAmt += (new Val(table.Rows[i][5].ToString())).getDouble();
 				}
 			}
 			catch
@@ -2047,7 +2047,7 @@ namespace ElreLix
 		{
             if (cbb_bg_type.Text.Trim().Length <= 0)
             {
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
+                ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
             }
             else
             {
@@ -2160,28 +2160,28 @@ namespace ElreLix
 
             if (cbb_bg_type.Text.Trim().Length <= 0)
             {
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
+                ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
                 retValue = false;
             }
 
 			if (ReferDescript.Text.Trim().Length <= 0)
 			{
-				wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้ใส่คำอธิบาย!");
+				ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้ใส่คำอธิบาย!");
 				retValue = false;
 			}
 			
 			if (!((new wr_Lib1.ThaiFunction.ThaiDate()).CheckThaiDate(Post_Date.Text)))
 			{
-				wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "วันที่ไม่ถูกต้อง!");
+				ErrorBox x1 = new ErrorBox(this, "วันที่ไม่ถูกต้อง!");
 				retValue = false;
 			}
 			else
 			{
 			}
 			
-			if ((new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble() <= 0)
+			if ((new Val(Total_Amount.Text)).getDouble() <= 0)
 			{
-				wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้ใส่จำนวนเงิน!");
+				ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้ใส่จำนวนเงิน!");
 				retValue = false;
 			} 
 			
@@ -2239,8 +2239,8 @@ namespace ElreLix
 					sCmd.AddField("PSBook_Description" , ReferDescript.Text);
 					sCmd.AddField("PostType_Id" , cbb_PostType.Text.Substring(0,1));
 					sCmd.AddField("Pay_Id" , cbb_pay_id.Text.Substring(0,6));
-					sCmd.AddField("DR_Amount" , ( new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
-					sCmd.AddField("CR_Amount" , ( new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
+					sCmd.AddField("DR_Amount" , ( new Val(Total_Amount.Text)).getDouble());
+					sCmd.AddField("CR_Amount" , ( new Val(Total_Amount.Text)).getDouble());
 					sCmd.AddField("BudgetType_Id" , cbb_bg_type.Text.Substring(0,1));
 					sCmd.AddField("Dep_Id" , "00000");
 					sCmd.AddField("FundCenter_Id" , "0000");
@@ -2299,7 +2299,7 @@ namespace ElreLix
 					
 					if (retValue)
 					{ 
-						wr_Lib1.Box.InfoBox x1 = new wr_Lib1.Box.InfoBox(this, "ทำการบันทึกข้อมูลเรียบร้อย");
+						InfoBox x1 = new InfoBox(this, "ทำการบันทึกข้อมูลเรียบร้อย");
 						
 						// The ledger entry is written only after the receipt is saved, so its
 						// failure leaves a saved receipt with no GLBook_No. Printing goes ahead
@@ -2316,7 +2316,7 @@ namespace ElreLix
 					}
 					else
 					{ 
-						wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ไม่สามารถบันทึกข้อมูลได้! ");
+						ErrorBox x1 = new ErrorBox(this, "ไม่สามารถบันทึกข้อมูลได้! ");
 					}					
 				}
 				else if (cEditStt == "2")
@@ -2333,8 +2333,8 @@ namespace ElreLix
 					sCmd.AddField("PSBook_Description" , ReferDescript.Text);
 					sCmd.AddField("PostType_Id" , cbb_PostType.Text.Substring(0,1));
 					sCmd.AddField("Pay_Id" , cbb_pay_id.Text.Substring(0,6));
-					sCmd.AddField("DR_Amount" , ( new wr_Lib1.Numeric.Val( Total_Amount.Text)).getDouble());
-					sCmd.AddField("CR_Amount" , ( new wr_Lib1.Numeric.Val( Total_Amount.Text)).getDouble());
+					sCmd.AddField("DR_Amount" , ( new Val( Total_Amount.Text)).getDouble());
+					sCmd.AddField("CR_Amount" , ( new Val( Total_Amount.Text)).getDouble());
 					sCmd.AddField("BudgetType_Id" , cbb_bg_type.Text.Substring(0,1));
 					sCmd.AddField("Dep_Id" , "00000");
 					sCmd.AddField("FundCenter_Id" , "0000");
@@ -2388,7 +2388,7 @@ namespace ElreLix
 
 					if (retValue)
 					{ 
-						wr_Lib1.Box.InfoBox x1 = new wr_Lib1.Box.InfoBox(this, "ทำการบันทึกข้อมูลเรียบร้อย");
+						InfoBox x1 = new InfoBox(this, "ทำการบันทึกข้อมูลเรียบร้อย");
 						Save1(Refer_No.Text);
 						this.Print1();
 						if (cGLBook_No.Trim().Length > 0)
@@ -2401,7 +2401,7 @@ namespace ElreLix
 					}
 					else
 					{ 
-						wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ไม่สามารถบันทึกข้อมูลได้! ");
+						ErrorBox x1 = new ErrorBox(this, "ไม่สามารถบันทึกข้อมูลได้! ");
 					}					
 				}			
 			}
@@ -2471,8 +2471,8 @@ namespace ElreLix
                     sCmd.AddField("GLBook_Voucher", ReferNo.Text);
                     sCmd.AddField("GLBook_Description", ReferDescript.Text);
                     sCmd.AddField("PostType_Id", "1");
-                    sCmd.AddField("DR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
-                    sCmd.AddField("CR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("DR_Amount", (new Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("CR_Amount", (new Val(Total_Amount.Text)).getDouble());
                     sCmd.AddField("BudgetType_Id", cbb_bg_type.Text.Substring(0, 1));
                     sCmd.AddField("Dep_Id", "00000");
                     sCmd.AddField("FundCenter_Id", "0000");
@@ -2489,7 +2489,7 @@ namespace ElreLix
                     sCmd.AddField("Account_No", topSubId[4].Trim());
                     sCmd.AddField("SubAcc_Id", topSubId[5].Trim());
                     sCmd.AddField("Description", topSubId[2].Trim());
-                    sCmd.AddField("DR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("DR_Amount", (new Val(Total_Amount.Text)).getDouble());
                     sCmd.AddField("P_Book", " ");
                     sCmd.AddField("Refer_No", " ");
                     sCmd.AddField("Remark", " ");
@@ -2529,7 +2529,7 @@ namespace ElreLix
                                 )
                             {
                                 cAmt = (double)arrTmp[2];
-                                cAmt += (new wr_Lib1.Numeric.Val(table.Rows[i][5].ToString())).getDouble();
+                                cAmt += (new Val(table.Rows[i][5].ToString())).getDouble();
                                 arrTmp[2] = cAmt;
                                 n = j;
                                 break;
@@ -2541,7 +2541,7 @@ namespace ElreLix
                             arrTmp = new ArrayList();
                             arrTmp.Add(table.Rows[i][2]);
                             arrTmp.Add(table.Rows[i][3]);
-                            arrTmp.Add((new wr_Lib1.Numeric.Val(table.Rows[i][5].ToString())).getDouble());
+                            arrTmp.Add((new Val(table.Rows[i][5].ToString())).getDouble());
                             arrTmp.Add(table.Rows[i][4]);
                             arrTmp.Add(table.Rows[i][6]);
                             arrTmp.Add(table.Rows[i][1]);
@@ -2607,11 +2607,11 @@ namespace ElreLix
 
                     if (retValue)
                     {
-                        wr_Lib1.Box.InfoBox x1 = new wr_Lib1.Box.InfoBox(this, "ทำการบันทึกการลงบัญชีเรียบร้อย");
+                        InfoBox x1 = new InfoBox(this, "ทำการบันทึกการลงบัญชีเรียบร้อย");
                     }
                     else
                     {
-                        wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ไม่สามารถบันทึกการลงบัญชีได้!");
+                        ErrorBox x1 = new ErrorBox(this, "ไม่สามารถบันทึกการลงบัญชีได้!");
                     }
                 }
                 else
@@ -2626,8 +2626,8 @@ namespace ElreLix
                     sCmd.AddField("GLBook_Voucher", ReferNo.Text);
                     sCmd.AddField("GLBook_Description", ReferDescript.Text);
                     sCmd.AddField("PostType_Id", "1");
-                    sCmd.AddField("DR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
-                    sCmd.AddField("CR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("DR_Amount", (new Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("CR_Amount", (new Val(Total_Amount.Text)).getDouble());
                     sCmd.AddField("BudgetType_Id", cbb_bg_type.Text.Substring(0, 1));
                     sCmd.AddField("Dep_Id", "00000");
                     sCmd.AddField("FundCenter_Id", "0000");
@@ -2650,7 +2650,7 @@ namespace ElreLix
                     sCmd.AddField("Account_No", topSubId[4].Trim());
                     sCmd.AddField("SubAcc_Id", topSubId[5].Trim());
                     sCmd.AddField("Description", topSubId[2].Trim());
-                    sCmd.AddField("DR_Amount", (new wr_Lib1.Numeric.Val(Total_Amount.Text)).getDouble());
+                    sCmd.AddField("DR_Amount", (new Val(Total_Amount.Text)).getDouble());
                     sCmd.AddField("P_Book", " ");
                     sCmd.AddField("Refer_No", " ");
                     sCmd.AddField("Remark", " ");
@@ -2687,7 +2687,7 @@ namespace ElreLix
                                 )
                             {
                                 cAmt = (double)arrTmp[2];
-                                cAmt += (new wr_Lib1.Numeric.Val(table.Rows[i][5].ToString())).getDouble();
+                                cAmt += (new Val(table.Rows[i][5].ToString())).getDouble();
                                 arrTmp[2] = cAmt;
                                 n = j;
                                 break;
@@ -2699,7 +2699,7 @@ namespace ElreLix
                             arrTmp = new ArrayList();
                             arrTmp.Add(table.Rows[i][2]);
                             arrTmp.Add(table.Rows[i][3]);
-                            arrTmp.Add((new wr_Lib1.Numeric.Val(table.Rows[i][5].ToString())).getDouble());
+                            arrTmp.Add((new Val(table.Rows[i][5].ToString())).getDouble());
                             arrTmp.Add(table.Rows[i][4]);
                             arrTmp.Add(table.Rows[i][6]);
                             arrTmp.Add(table.Rows[i][1]);
@@ -2746,11 +2746,11 @@ namespace ElreLix
                     }
                     if (retValue)
                     {
-                        wr_Lib1.Box.InfoBox x1 = new wr_Lib1.Box.InfoBox(this, "ทำการบันทึกการลงบัญชีเรียบร้อย");
+                        InfoBox x1 = new InfoBox(this, "ทำการบันทึกการลงบัญชีเรียบร้อย");
                     }
                     else
                     {
-                        wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ไม่สามารถบันทึกการลงบัญชีได้!");
+                        ErrorBox x1 = new ErrorBox(this, "ไม่สามารถบันทึกการลงบัญชีได้!");
                     }
                 }
 
@@ -3266,7 +3266,7 @@ namespace ElreLix
                                 newWorksheet.Cells[i, 5] = dt2.Rows[j]["P_Book"].ToString();
 							    // A line with a positive DR_Amount goes to the debit columns, and
 							    // every other line to the credit columns.
-							    if ((new wr_Lib1.Numeric.Val(dt2.Rows[j]["DR_Amount"].ToString())).getDouble()>0)
+							    if ((new Val(dt2.Rows[j]["DR_Amount"].ToString())).getDouble()>0)
 							    {
 								    newWorksheet.Cells[i, 3] = dt2.Rows[j]["Description"].ToString()+chkitemNo ;
 								    newWorksheet.Cells[i, 6] = dt2.Rows[j]["DR_Amount"].ToString();
@@ -3334,7 +3334,7 @@ namespace ElreLix
 			// then deleted.
 			if (aItem.Count < 2)
 			{
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "การรวมรายการจะต้องเลือกรายการมากกว่า 1 รายการ!");
+                ErrorBox x1 = new ErrorBox(this, "การรวมรายการจะต้องเลือกรายการมากกว่า 1 รายการ!");
 			}
 			else
 			{
@@ -3344,7 +3344,7 @@ namespace ElreLix
 				
 				int rowNumber = (int) aItem[0];
 				string chknoStr = table.Rows[rowNumber][1].ToString().Trim();
-				double cAmou = (new wr_Lib1.Numeric.Val(table.Rows[rowNumber][5].ToString().Trim())).getDouble(); 
+				double cAmou = (new Val(table.Rows[rowNumber][5].ToString().Trim())).getDouble(); 
 
 				for (int i=1;i<aItem.Count;i++ )
 				{
@@ -3353,7 +3353,7 @@ namespace ElreLix
 					{
 						chknoStr = chknoStr + "," + table.Rows[(int)aItem[i]][1].ToString().Trim() ;
 					}
-					cAmou += (new wr_Lib1.Numeric.Val(table.Rows[(int)aItem[i]][5].ToString().Trim())).getDouble(); 
+					cAmou += (new Val(table.Rows[(int)aItem[i]][5].ToString().Trim())).getDouble(); 
 				}
 				table.Rows[rowNumber][1] = chknoStr;
 				table.Rows[rowNumber][5] = cAmou ;
@@ -3381,7 +3381,7 @@ namespace ElreLix
 		{
             if (cbb_bg_type.Text.Trim().Length <= 0)
             {
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
+                ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
             }
             else
             {
@@ -3446,7 +3446,7 @@ namespace ElreLix
 		{
             if (cbb_bg_type.Text.Trim().Length <= 0)
             {
-                wr_Lib1.Box.ErrorBox x1 = new wr_Lib1.Box.ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
+                ErrorBox x1 = new ErrorBox(this, "ยังไม่ได้เลือกประเภทงบ!");
             }
 		}
 

@@ -356,9 +356,9 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                                 msWord1.SetTableCell(1, n, 1, (i + 1).ToString());
                                 msWord1.SetTableCell(1, n, 2, dsData.Tables[0].Rows[i]["Item"].ToString().Trim());
                                 msWord1.SetTableCell(1, n, 3, dsData.Tables[0].Rows[i]["unit_name"].ToString().Trim());
-                                msWord1.SetTableCell(1, n, 4, new wr_Lib1.Numeric.Val(dsData.Tables[0].Rows[i]["Num"].ToString().Trim()).getDouble().ToString("N2"));
-                                msWord1.SetTableCell(1, n, 5, new wr_Lib1.Numeric.Val(dsData.Tables[0].Rows[i]["Price"].ToString().Trim()).getDouble().ToString("N2"));
-                                msWord1.SetTableCell(1, n, 6, new wr_Lib1.Numeric.Val(dsData.Tables[0].Rows[i]["Total_Amt"].ToString().Trim()).getDouble().ToString("N2"));
+                                msWord1.SetTableCell(1, n, 4, new Val(dsData.Tables[0].Rows[i]["Num"].ToString().Trim()).getDouble().ToString("N2"));
+                                msWord1.SetTableCell(1, n, 5, new Val(dsData.Tables[0].Rows[i]["Price"].ToString().Trim()).getDouble().ToString("N2"));
+                                msWord1.SetTableCell(1, n, 6, new Val(dsData.Tables[0].Rows[i]["Total_Amt"].ToString().Trim()).getDouble().ToString("N2"));
                                 n++;
                             }
                         }
@@ -442,7 +442,7 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                     msWord1.Replace("[bill1]", cBill.Substring(0, cBill.Length - 1));
                     msWord1.Replace("[cRvType]", cRv1.Substring(0, cRv1.Length - 1));
                     msWord1.Replace("[cVAT]", dsData.Tables[0].Rows[0]["VAT_Rate"].ToString().Trim());
-                    msWord1.Replace("[tax_amount]", new wr_Lib1.Numeric.Val(dsData.Tables[0].Rows[0]["Vat_Amount"].ToString().Trim()).getDouble().ToString("N2"));
+                    msWord1.Replace("[tax_amount]", new Val(dsData.Tables[0].Rows[0]["Vat_Amount"].ToString().Trim()).getDouble().ToString("N2"));
                     msWord1.Replace("[cTotal]", new wr_Lib1.ThaiFunction.BahtText().getBahtText(nTotal[0]));
                     msWord1.Replace("[Total]", nTotal[0].ToString("N2"));
                     msWord1.Replace("[v_name1]", dsData.Tables[0].Rows[0]["Buy_Name1"].ToString().Trim());

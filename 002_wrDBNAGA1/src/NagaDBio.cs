@@ -534,6 +534,36 @@ namespace wr_DBNAGA1
             return aRS;
         }
 
+        /// <summary>
+        /// Select with parameters: @p0, @p1... in cStmt are bound by the server to aValues.
+        /// </summary>
+        public DataSet SQLSelect(string cStmt, params object[] aValues)
+        {
+            DataSet aRS = new DataSet();
+
+            wr_WS1 mWS = new wr_WS1();
+            ArrayList aPara = new ArrayList();
+            aPara.Add(cStmt);
+            aPara.Add(new ArrayList(aValues));
+            string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLSelectSchema", aPara);
+
+            if (!mWS.CheckError(cData) && !cData.Trim().Equals("0"))
+            {
+                try
+                {
+                    aPara = new wr_ArrayParameter().Deserialization(cData).getObject();
+                    aRS.ReadXmlSchema(new System.IO.StringReader(aPara[0].ToString()));
+                    aRS.ReadXml(new System.IO.StringReader(aPara[1].ToString()));
+                }
+                catch
+                {
+
+                }
+            }
+
+            return aRS;
+        }
+
         public DataSet SQLSelectSet(string xStmt)
         {
             DataSet aRS = new DataSet();

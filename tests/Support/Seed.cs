@@ -1,0 +1,23 @@
+namespace ElreLix.Tests
+{
+    /// <summary>
+    /// The seeded user of db/mis1.sql.
+    /// </summary>
+    public static class Seed
+    {
+        public const string cUserId = "admin";
+        public const string cPassword = "1234";
+        public const string cUserName = "ผู้ดูแลระบบ";
+
+        public static void Login()
+        {
+            LogonDatas.lChkLogon = true;
+            LogonDatas.cUserId = cUserId;
+            LogonDatas.cUserName = cUserName;
+            LogonDatas.cUserDep = "01000";
+            LogonDatas.cFAId = "01";
+            LogonDatas.cFA_Name = "เงินรายได้และผลประโยชน์จากทรัพย์สิน";
+            LogonDatas.cBudgetYear = "2565";
+        }
+    }
+}
