@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using wr_DBNAGA1;
 using Excel = Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Core;
 
 using Naga_OfficeLib1.msOffice;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
 
 using wr_DBNAGA1;
 
@@ -283,8 +284,7 @@ namespace ElreLix
 
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     Excel.Application oExcel = null;
-                    Type oType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-                    oExcel = (Excel.Application)Activator.CreateInstance(oType);
+                    oExcel = new Excel.Application();
 
                     // Excel stays hidden while cells are filled and is only shown once the
                     // workbook has been written.
