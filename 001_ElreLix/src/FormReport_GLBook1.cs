@@ -509,8 +509,7 @@ namespace ElreLix
                 objExcel.DisplayAlerts = false;
                 objExcel.Visible = false;
                 // Each run copies the clean template over the _p working file and opens only the
-                // copy, so the template itself is never written. The summary form (line 880) uses
-                // the same _p file name as this report, so one run overwrites the other's output.
+                // copy, so the template itself is never written.
                 string fileR = "C:\\GarriRoAccount\\Reports\\ListGLBook1_p.xls";
                 string fileS = "C:\\GarriRoAccount\\Reports\\ListGLBook1.xls";
                 Naga_OfficeLib1.Naga_File FileCopy = new Naga_OfficeLib1.Naga_File();
@@ -800,17 +799,17 @@ namespace ElreLix
             string cPrevDate2 = txt_date2.Text.Trim();
             // Builds the prior-year dates used only for display on the second sheet. The text
             // stays in dd/mm/yyyy form with the year lowered by one, so "01/10/2556" becomes
-            // "01/10/2555". int.Parse throws on a non-numeric year here, before the isDigits check
-            // on line 745 runs.
-            cPrevDate1 = cPrevDate1.Substring(0, 6) + ((int.Parse(cPrevDate1.Substring(6, 4))) - 1).ToString("0000");
-            cPrevDate2 = cPrevDate2.Substring(0, 6) + ((int.Parse(cPrevDate2.Substring(6, 4))) - 1).ToString("0000");
+            // "01/10/2555". A non-numeric year gives a negative year, which the isDigits check below
+            // turns away.
+            cPrevDate1 = cPrevDate1.Substring(0, 6) + ((new Val().getInt(cPrevDate1.Substring(6, 4))) - 1).ToString("0000");
+            cPrevDate2 = cPrevDate2.Substring(0, 6) + ((new Val().getInt(cPrevDate2.Substring(6, 4))) - 1).ToString("0000");
             cDate1 = cDate1.Substring(6, 4) + cDate1.Substring(3, 2) + cDate1.Substring(0, 2);
             cDate2 = cDate2.Substring(6, 4) + cDate2.Substring(3, 2) + cDate2.Substring(0, 2);
             // Builds the prior-year range in yyyymmdd form for cSql2, so "31/03/2556" becomes
             // "25550331". This form must match the key built from GLBook_Date in the SQL, so the
             // string comparisons order by date.
-            cAppDate1 = ((int.Parse(cAppDate1.Substring(6, 4))) - 1).ToString("0000") + cAppDate1.Substring(3, 2) + cAppDate1.Substring(0, 2);
-            cAppDate2 = ((int.Parse(cAppDate2.Substring(6, 4))) - 1).ToString("0000") + cAppDate2.Substring(3, 2) + cAppDate2.Substring(0, 2);
+            cAppDate1 = ((new Val().getInt(cAppDate1.Substring(6, 4))) - 1).ToString("0000") + cAppDate1.Substring(3, 2) + cAppDate1.Substring(0, 2);
+            cAppDate2 = ((new Val().getInt(cAppDate2.Substring(6, 4))) - 1).ToString("0000") + cAppDate2.Substring(3, 2) + cAppDate2.Substring(0, 2);
             // Checks digits only after the reordering. A date typed with other separators still
             // passes if its digit positions hold digits, because the separators at positions 2 and
             // 5 are dropped.
@@ -828,9 +827,11 @@ namespace ElreLix
             }
             else
             {
-                // In this report, having nothing ticked uses only the first budget type, not all
-                // of them as the other two reports do.
                 cBG_Type = "'" + ckb_bg_type.Items[0].ToString().Substring(0, 1) + "'";
+                for (int iRow = 1; iRow < ckb_bg_type.Items.Count; iRow++)
+                {
+                    cBG_Type = cBG_Type + ",'" + ckb_bg_type.Items[iRow].ToString().Substring(0, 1) + "'";
+                }
             }
             if (ckb_dep_id.CheckedItems.Count > 0)
             {
@@ -956,7 +957,7 @@ namespace ElreLix
                 Excel.Application objExcel = new Excel.Application();
                 objExcel.DisplayAlerts = false;
                 objExcel.Visible = false;
-                string fileR = "C:\\GarriRoAccount\\Reports\\ListGLBook1_p.xls";
+                string fileR = "C:\\GarriRoAccount\\Reports\\ListGLBook1_3_p.xls";
                 string fileS = "C:\\GarriRoAccount\\Reports\\ListGLBook1_3.xls";
                 Naga_OfficeLib1.Naga_File FileCopy = new Naga_OfficeLib1.Naga_File();
                 FileCopy.CopyFile(fileS, fileR, true);
