@@ -240,7 +240,7 @@ namespace ElreLix
         (select a.*, b.Dep_Name from mis.FA_Activity a left join mis.Department b on a.Dep_Id=b.Dep_Id ) a  
         left join (select * from mis.FA_FundAccount where FA_Id='" + SqlText(LogonDatas.cFAId) + @"' ) b on a.FA_Id=b.FA_Id) a 
         left join mis.PaidSubType b on substring(a.Act_Id,11,2) =b.PaidSubType_Id  
-        where Act_Id like '" + SqlText(cKey) + @"%' and Project_Id ='" + SqlText(dg_Project.SelectedRows[0].Cells[0].Value.ToString().Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ";
+        where Act_Id like '" + SqlText(cKey) + @"%' and Project_Id ='" + SqlText(dg_Project.SelectedRows[0].Cells[0].Value.ToString().Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' order by Act_Id ";
 
             DataSet ds = ws.SQLSelect(SQL);
             if (ds.Tables.Count > 0)
@@ -252,7 +252,7 @@ namespace ElreLix
                     dg_Activity.Rows.Clear();
                     for (Int32 i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        Object[] XRowData ={ "","","","","","","","" };
+                        Object[] XRowData ={ "","","","","","","" };
                         XRowData[0] = ds.Tables[0].Rows[i]["Act_Id"].ToString().Trim();
                         XRowData[1] = ds.Tables[0].Rows[i]["Act_Name"].ToString().Trim();
                         // Budget_Amt is stored as N2 text, so CalculatorBudgetAmt must parse it

@@ -1158,6 +1158,8 @@ namespace ElreLix
             this.cbb_PaidType_Name.Size = new System.Drawing.Size(474, 34);
             this.cbb_PaidType_Name.TabIndex = 1;
             this.cbb_PaidType_Name.TextChanged += new System.EventHandler(this.cbb_PaidType_Name_TextChanged);
+            // Mono raises no TextChanged when the selection of a DropDownList changes.
+            this.cbb_PaidType_Name.SelectedIndexChanged += new System.EventHandler(this.cbb_PaidType_Name_TextChanged);
             // 
             // cb_Mon9
             // 

@@ -55,25 +55,29 @@ namespace ElreLix
             return LogonDatas.cBudgetYear.Substring(2, 2) + LogonDatas.cFAId + dg_BudgetType.SelectedRows[0].Cells[0].Value.ToString();
         }
 
+        /// <summary>
+        /// Reloads the list with no row selected, so renaming or deleting waits for a click on the
+        /// project, which also puts its id and name in the boxes.
+        /// </summary>
         private void LoadProjectDatas()
         {
             dg_Project.Rows.Clear();
-            lb_Project_Id.Text = "";
-            txt_Project_Name.Text = "";
-            if (dg_BudgetType.SelectedRows.Count == 0)
+            if (dg_BudgetType.SelectedRows.Count > 0)
             {
-                return;
-            }
-            DB_MIS1_WS ws = new DB_MIS1_WS();
-            DataSet ds = ws.SQLSelect("select * from mis.FA_Project where Project_Id like @p0 and FA_Id = @p1 and Chk not in ('x','X') order by Project_Id",
-                ProjectPrefix() + "%", LogonDatas.cFAId);
-            if (ds.Tables.Count > 0)
-            {
-                for (Int32 i = 0; i < ds.Tables[0].Rows.Count; i++)
+                DB_MIS1_WS ws = new DB_MIS1_WS();
+                DataSet ds = ws.SQLSelect("select * from mis.FA_Project where Project_Id like @p0 and FA_Id = @p1 and Chk not in ('x','X') order by Project_Id",
+                    ProjectPrefix() + "%", LogonDatas.cFAId);
+                if (ds.Tables.Count > 0)
                 {
-                    dg_Project.Rows.Add(ds.Tables[0].Rows[i]["Project_Id"].ToString().Trim(), ds.Tables[0].Rows[i]["Project_Name"].ToString().Trim());
+                    for (Int32 i = 0; i < ds.Tables[0].Rows.Count; i++)
+                    {
+                        dg_Project.Rows.Add(ds.Tables[0].Rows[i]["Project_Id"].ToString().Trim(), ds.Tables[0].Rows[i]["Project_Name"].ToString().Trim());
+                    }
                 }
             }
+            dg_Project.ClearSelection();
+            lb_Project_Id.Text = "";
+            txt_Project_Name.Text = "";
         }
 
         /// <summary>
@@ -105,8 +109,9 @@ namespace ElreLix
         {
             if (dg_Project.SelectedRows.Count > 0)
             {
-                lb_Project_Id.Text = dg_Project.SelectedRows[0].Cells[0].Value.ToString();
-                txt_Project_Name.Text = dg_Project.SelectedRows[0].Cells[1].Value.ToString();
+                // Rows.Add selects the new row before its cells hold their values.
+                lb_Project_Id.Text = Convert.ToString(dg_Project.SelectedRows[0].Cells[0].Value);
+                txt_Project_Name.Text = Convert.ToString(dg_Project.SelectedRows[0].Cells[1].Value);
             }
         }
 
