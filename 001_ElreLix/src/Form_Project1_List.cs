@@ -134,6 +134,8 @@ namespace ElreLix
             objSQL.AddField("Project_Id", cProject_Id);
             objSQL.AddField("Project_Name", txt_Project_Name.Text.Trim());
             objSQL.AddField("FA_Id", LogonDatas.cFAId);
+            objSQL.AddField("Budget_Year", LogonDatas.cBudgetYear);
+            objSQL.AddField("BudgetType_Id", dg_BudgetType.SelectedRows[0].Cells[0].Value.ToString());
             objSQL.AddField("Chk", " ");
             objSQL.createInsert("mis.FA_Project");
             if (ws.SQLExecuteRun(objSQL.Serialization()) > 0)
