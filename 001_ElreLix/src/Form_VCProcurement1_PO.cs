@@ -450,7 +450,7 @@ namespace ElreLix
                     // rows are added so that each item gets its own row.
                     if (datasetx.Tables[0].Rows.Count >= 8)
                     {
-                        msWord.InsertTableRows(1, 2, 2, datasetx.Tables[0].Rows.Count - 1);
+                        msWord.InsertTableRows(2, 2, 2, datasetx.Tables[0].Rows.Count - 1);
                     }
                     // Row 1 of table 2 is the header, so items start at row 2.
                     int ia = 2;
