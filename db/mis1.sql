@@ -596,7 +596,8 @@ insert into mis.FA_FundAccount (FA_Id, FA_Name) values
     ('02', 'กองทุนสวัสดิการและพัฒนาวิชาการพนักงาน');
 
 insert into mis.gf_Operator (user_id, user_password, user_name, user_position, user_right, user_department, FA_Id) values
-    ('admin', '1234', 'ผู้ดูแลระบบ', 'หัวหน้างานการเงินและบัญชี', 'A', '01000', '01');
+    ('admin', '1234', 'ผู้ดูแลระบบ', 'หัวหน้างานการเงินและบัญชี', 'A', '01000', '01'),
+    ('clerk', '5678', 'เจ้าหน้าที่การเงิน', 'เจ้าหน้าที่การเงินและบัญชี', 'U', '01000', '01');
 
 insert into mis.Department (Dep_Id, Dep_Name) values
     ('01000', 'สำนักงานอธิการบดี'),

@@ -8,6 +8,9 @@ namespace ElreLix.Tests
         public const string cUserId = "admin";
         public const string cPassword = "1234";
         public const string cUserName = "ผู้ดูแลระบบ";
+        public const string cUser2Id = "clerk";
+        public const string cPassword2 = "5678";
+        public const string cUser2Name = "เจ้าหน้าที่การเงิน";
 
         public static void Login()
         {
