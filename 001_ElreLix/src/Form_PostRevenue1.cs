@@ -3385,10 +3385,9 @@ namespace ElreLix
             }
             else
             {
-                // Splitting requires the dialog to return at least two amounts. A row appended at
-                // the end is used to shift every row below the current one down by one, so the
-                // current row is duplicated in place. The current row and the copy then receive
-                // the two amounts.
+                // Splitting requires the dialog to return at least two amounts. One row per extra
+                // amount is appended at the end and every row below the current one shifts down, so
+                // the current row is copied in place once per amount; each copy gets one amount.
                 if (dataGrid1.CurrentCell.RowNumber >= 0)
                 {
                     int nRow = dataGrid1.CurrentCell.RowNumber;
@@ -3410,6 +3409,7 @@ namespace ElreLix
 
                         DataRow newRow = table.NewRow( );
 
+                        for (int k = 1; k < n1.Count; k++)
                         table.Rows.Add(new object[] 
 							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
 
@@ -3417,14 +3417,13 @@ namespace ElreLix
                         {
                             for (int  j=0 ; j < table.Columns.Count ; j++)
                             {
-                                table.Rows[i][j] = table.Rows[i - 1][j] ;
+                                table.Rows[i][j] = table.Rows[Math.Max(i - n1.Count + 1, nRow)][j] ;
                             }
                         }
 
-                        // Only the first two returned amounts are used, and their sum is not
-                        // checked against the original.
-                        table.Rows[nRow][5] = (double)n1[0];
-                        table.Rows[nRow+1][5] = (double)n1[1];
+                        // The dialog has checked that the amounts add up to the original.
+                        for (int k = 0; k < n1.Count; k++)
+                        table.Rows[nRow + k][5] = (double)n1[k];
 
                         nRow = 0;
                         for (int i = 0; i < table.Rows.Count; i++)
