@@ -925,6 +925,10 @@ namespace ElreLix
 			DataView view = new DataView(table);
 			view.AllowNew = false;
 			dataGrid1.DataSource = view;
+			// Mono's DataGrid fails on the first row that reaches it while bound and then ignores
+			// every move of the current cell, so that first row is added while it is unbound.
+			table.RowChanging += (s, e) => { if (e.Action == DataRowAction.Add && table.Rows.Count == 0) dataGrid1.DataSource = null; };
+			table.RowChanged += (s, e) => { if (dataGrid1.DataSource == null) dataGrid1.DataSource = view; };
 		}
 		private void TB_AccNo_DoubleClick(object sender, System.EventArgs e)
 		{
