@@ -83,11 +83,11 @@ where a.Dep_id ='" + LogonDatas.cUserDep + "' " + cTmp1 + @"
 and a.chk not in('x','X') and a.FA_Id='" + LogonDatas.cFAId + @"'
 order by a.CutPaid_No DESC";
             var ds1 = ws1.SQLSelect(cSql);
+            dataGridView1.Rows.Clear();
             if (ds1.Tables.Count >0)
             {
                 if (ds1.Tables[0].Rows.Count > 0)
                 {
-                    dataGridView1.Rows.Clear();
                     for (var nRow1 = 0; nRow1 < ds1.Tables[0].Rows.Count; nRow1++)
                     {
                         Object[] o = { "", "", "", "", "", "","" };
