@@ -596,8 +596,8 @@ insert into mis.FA_FundAccount (FA_Id, FA_Name) values
     ('02', 'กองทุนสวัสดิการและพัฒนาวิชาการพนักงาน');
 
 insert into mis.gf_Operator (user_id, user_password, user_name, user_position, user_right, user_department, FA_Id) values
-    ('admin', '1234', 'ผู้ดูแลระบบ', 'หัวหน้างานการเงินและบัญชี', 'A', '01000', '01'),
-    ('clerk', '5678', 'เจ้าหน้าที่การเงิน', 'เจ้าหน้าที่การเงินและบัญชี', 'U', '01000', '01');
+    ('ADMIN', '1234', 'ผู้ดูแลระบบ', 'หัวหน้างานการเงินและบัญชี', 'A', '01000', '01'),
+    ('CLERK', '5678', 'เจ้าหน้าที่การเงิน', 'เจ้าหน้าที่การเงินและบัญชี', 'U', '01000', '01');
 
 insert into mis.Department (Dep_Id, Dep_Name) values
     ('01000', 'สำนักงานอธิการบดี'),
@@ -657,11 +657,11 @@ insert into mis.FA_SubAccountChart (Account_No, Account_Name, SubAcc_Id, SubAcc_
 
 -- Ledger: two entries of budget year 2564 and three of 2565 (01/10/2564 - 30/09/2565), balanced.
 insert into mis.GL_Book1_Head (GLBook_No, Budget_Year, Round_No, VCType1, VCType2, GLBook_Date, GLBook_Voucher, GLBook_Description, PostType_Id, DR_Amount, CR_Amount, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, User_Id, Chk) values
-    ('64RE000001', '2564', '00', 'RE', '1', '15/08/2564', 'บร.1001', 'รับค่าบำรุงการศึกษา ภาคฤดูร้อน', '1', 50000, 50000, '1', '00000', '0000', '10', '', 'admin', ''),
-    ('64PP000001', '2564', '00', 'PP', '2', '20/09/2564', 'ฎ.88/64', 'จ่ายค่าวัสดุสำนักงาน', '1', 12000, 12000, '1', '00000', '0000', '10', '', 'admin', ''),
-    ('65RE000001', '2565', '00', 'RE', '1', '05/11/2564', 'บร.2001-บร.2003', 'รับค่าลงทะเบียนและค่าเช่าหอพัก', '1', 35500, 35500, '1', '00000', '0000', '10', '', 'admin', ''),
-    ('65PP000001', '2565', '00', 'PP', '2', '10/01/2565', 'ฎ.12/65', 'จ่ายค่าไฟฟ้า เดือนธันวาคม 2564', '1', 8250, 8250, '1', '00000', '0000', '10', '', 'admin', ''),
-    ('65JV000001', '2565', '00', 'JV', '3', '15/03/2565', 'บย.5/65', 'จ่ายเงินยืมทดรองราชการ', '1', 5000, 5000, '1', '00000', '0000', '10', '', 'admin', '');
+    ('64RE000001', '2564', '00', 'RE', '1', '15/08/2564', 'บร.1001', 'รับค่าบำรุงการศึกษา ภาคฤดูร้อน', '1', 50000, 50000, '1', '00000', '0000', '10', '', 'ADMIN', ''),
+    ('64PP000001', '2564', '00', 'PP', '2', '20/09/2564', 'ฎ.88/64', 'จ่ายค่าวัสดุสำนักงาน', '1', 12000, 12000, '1', '00000', '0000', '10', '', 'ADMIN', ''),
+    ('65RE000001', '2565', '00', 'RE', '1', '05/11/2564', 'บร.2001-บร.2003', 'รับค่าลงทะเบียนและค่าเช่าหอพัก', '1', 35500, 35500, '1', '00000', '0000', '10', '', 'ADMIN', ''),
+    ('65PP000001', '2565', '00', 'PP', '2', '10/01/2565', 'ฎ.12/65', 'จ่ายค่าไฟฟ้า เดือนธันวาคม 2564', '1', 8250, 8250, '1', '00000', '0000', '10', '', 'ADMIN', ''),
+    ('65JV000001', '2565', '00', 'JV', '3', '15/03/2565', 'บย.5/65', 'จ่ายเงินยืมทดรองราชการ', '1', 5000, 5000, '1', '00000', '0000', '10', '', 'ADMIN', '');
 
 insert into mis.GL_Book1_Item (GLBook_No, GLBook_Count, Account_No, SubAcc_Id, Description, DR_Amount, CR_Amount, P_Book, Refer_No, Remark, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, Chk) values
     ('64RE000001', 0, '1101010101', '', 'เงินสด', 50000, 0, '', '', '', '1', '00000', '0000', '10', '', ''),
@@ -678,14 +678,14 @@ insert into mis.GL_Book1_Item (GLBook_No, GLBook_Count, Account_No, SubAcc_Id, D
 
 -- The receipt behind 65RE000001 and the payment behind 65PP000001.
 insert into mis.GL_RBook1_Head (PSBook_No, GLBook_No, Budget_Year, Round_No, VCType1, VCType2, PSBook_Date, PSBook_Voucher, PSBook_Description, PostType_Id, Pay_Id, DR_Amount, CR_Amount, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, User_Id, Chk) values
-    ('65RB000001', '65RE000001', '2565', '00', 'RE', '1', '05/11/2564', 'บร.2001-บร.2003', 'รับค่าลงทะเบียนและค่าเช่าหอพัก', '0', '006018', 35500, 35500, '1', '00000', '0000', '10', '', 'admin', '');
+    ('65RB000001', '65RE000001', '2565', '00', 'RE', '1', '05/11/2564', 'บร.2001-บร.2003', 'รับค่าลงทะเบียนและค่าเช่าหอพัก', '0', '006018', 35500, 35500, '1', '00000', '0000', '10', '', 'ADMIN', '');
 
 insert into mis.GL_RBook1_Item (PSBook_No, PSBook_Count, Account_No, SubAcc_Id, Description, DR_Amount, CR_Amount, P_Book, Refer_No, Remark, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, Chk) values
     ('65RB000001', 1, '4301020107', '401011', 'ค่าลงทะเบียน', 0, 30000, '', 'บร.2001,บร.2002', '', '1', '02000', '0000', '10', '', ''),
     ('65RB000001', 2, '4303010101', '401020', 'ค่าเช่าหอพักนักศึกษา', 0, 5500, '', 'บร.2003', '', '1', '01000', '0000', '10', '', '');
 
 insert into mis.GL_PBook1_Head (PSBook_No, GLBook_No, Budget_Year, Round_No, VCType1, VCType2, PSBook_Date, PSBook_Voucher, PSBook_Description, PostType_Id, Pay_Id, DR_Amount, CR_Amount, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, User_Id, Chk) values
-    ('65PB000001', '65PP000001', '2565', '00', 'PP', '2', '10/01/2565', 'ฎ.12/65', 'จ่ายค่าไฟฟ้า เดือนธันวาคม 2564', '0', '006018', 8250, 8250, '1', '00000', '0000', '10', '', 'admin', '');
+    ('65PB000001', '65PP000001', '2565', '00', 'PP', '2', '10/01/2565', 'ฎ.12/65', 'จ่ายค่าไฟฟ้า เดือนธันวาคม 2564', '0', '006018', 8250, 8250, '1', '00000', '0000', '10', '', 'ADMIN', '');
 
 insert into mis.GL_PBook1_Item (PSBook_No, PSBook_Count, Account_No, SubAcc_Id, Description, DR_Amount, CR_Amount, P_Book, Refer_No, Remark, BudgetType_Id, Dep_Id, FundCenter_Id, Fund_Id, ProjectType_Id, Chk) values
     ('65PB000001', 1, '5104020101', '', 'ค่าไฟฟ้า', 8250, 0, '', 'ฎ.12/65', '', '1', '01000', '0000', '10', '', '');

@@ -45,7 +45,7 @@ namespace ElreLix.Tests
             g.AddField("GLBook_Description", cDesc);
             g.AddField("DR_Amount", 1500.0);
             g.AddField("CR_Amount", 1500.0);
-            g.AddField("User_Id", "admin");
+            g.AddField("User_Id", Seed.cUserId);
             g.AddField("Chk", cChk);
             g.createInsert("mis.GL_Book1_Head");
             g.AddField("GLBook_No", cNo);
@@ -110,7 +110,7 @@ namespace ElreLix.Tests
             using (Form_GLBook1_Find f = Open())
             {
                 Assert.Equal(new[] { cPre + "A" }, Find(f, "1", cPre + "A"));
-                Assert.Equal(new[] { cPre + "A", cDate, "RE", "ทดสอบค้นหา " + cPre, "1500.00", "1500.00", "admin" }, Rows(f, "listItem1")[0]);
+                Assert.Equal(new[] { cPre + "A", cDate, "RE", "ทดสอบค้นหา " + cPre, "1500.00", "1500.00", Seed.cUserId }, Rows(f, "listItem1")[0]);
 
                 ListView listItem1 = Priv.Get<ListView>(f, "listItem1");
                 listItem1.Items[0].Selected = true;

@@ -33,8 +33,8 @@ namespace ElreLix.Tests
         }
 
         [Theory]
-        [InlineData("adm", "1234")]
-        [InlineData("admin", "wrong")]
+        [InlineData("ADM", "1234")]
+        [InlineData("ADMIN", "wrong")]
         public void ShortOrWrongLogin_IsRefused(string cUser, string cPassword)
         {
             using (ModalDriver mDriver = new ModalDriver())

@@ -210,7 +210,7 @@ namespace ElreLix.Tests
                 Assert.True(Listed(lst, cNo), "find by " + aFind[0]);
             }
             ListViewItem oRow = List(lst).Items.Cast<ListViewItem>().First(o => o.Text.Trim() == cNo);
-            Assert.Equal(new[] { cNo, cToday, cDesc, "1234.50", "006018", "10PP000001", "admin", "", "1, เงินรายได้และผลประโยชน์จากทรัพย์สิน" },
+            Assert.Equal(new[] { cNo, cToday, cDesc, "1234.50", "006018", "10PP000001", Seed.cUserId, "", "1, เงินรายได้และผลประโยชน์จากทรัพย์สิน" },
                 new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 }.Select(i => oRow.SubItems[i].Text.Trim()));
 
             using (ModalDriver d = new ModalDriver())

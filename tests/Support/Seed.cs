@@ -1,14 +1,14 @@
 namespace ElreLix.Tests
 {
     /// <summary>
-    /// The seeded user of db/mis1.sql.
+    /// The seeded users of db/mis1.sql.
     /// </summary>
     public static class Seed
     {
-        public const string cUserId = "admin";
+        public const string cUserId = "ADMIN";
         public const string cPassword = "1234";
         public const string cUserName = "ผู้ดูแลระบบ";
-        public const string cUser2Id = "clerk";
+        public const string cUser2Id = "CLERK";
         public const string cPassword2 = "5678";
         public const string cUser2Name = "เจ้าหน้าที่การเงิน";
 
