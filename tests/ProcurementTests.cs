@@ -28,22 +28,7 @@ namespace ElreLix.Tests
         {
             Seed.Login();
             Cleanup();
-            wr_GenSQLStatement objSQL = new wr_GenSQLStatement();
-            objSQL.AddField("Project_Id", "6501P701");
-            objSQL.AddField("Project_Name", "โครงการทดสอบจัดซื้อ");
-            objSQL.AddField("FA_Id", "01");
-            objSQL.AddField("Budget_Year", "2565");
-            objSQL.AddField("BudgetType_Id", "1");
-            objSQL.createInsert("mis.FA_Project");
-            objSQL.AddField("Budget_Year", "2565");
-            objSQL.AddField("Act_Id", cAct);
-            objSQL.AddField("Act_Name", "จัดซื้อวัสดุทดสอบ");
-            objSQL.AddField("Project_Id", "6501P701");
-            objSQL.AddField("FA_Id", "01");
-            objSQL.AddField("Dep_Id", "01000");
-            objSQL.AddField("Budget_Amt", 10000);
-            objSQL.createInsert("mis.FA_Activity");
-            Assert.Equal(2, new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization()));
+            Seed.AddProjectActivity("6501P701", "โครงการทดสอบจัดซื้อ", cAct, "จัดซื้อวัสดุทดสอบ");
         }
 
         public void Dispose()
