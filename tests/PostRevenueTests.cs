@@ -311,6 +311,31 @@ namespace ElreLix.Tests
         }
 
         [Fact]
+        public void LineLookups_BudgetTypeDepartmentFund_LeaveRoomForTheNextLine()
+        {
+            Queue<string> aKeys = new Queue<string>(new[] { "ค่าลงทะเบียน", "3", "02000", "20", "ค่าบำรุงห้องสมุด" });
+            List<string> aRows = new List<string>();
+            List<string> aMsg = Drive(() => Priv.Click(fList, "bt_AddNew_Click"), f =>
+            {
+                Header(f, "2", "000000", null);
+                Priv.Click(f, "bt_Add_Click");
+                DataGrid g = Priv.Get<DataGrid>(f, "dataGrid1");
+                g.CurrentCell = new DataGridCell(0, 8);
+                Priv.Click(f, "BG_DoubleClick");
+                g.CurrentCell = new DataGridCell(0, 9);
+                Priv.Click(f, "DP_DoubleClick");
+                g.CurrentCell = new DataGridCell(0, 10);
+                Priv.Click(f, "FD_DoubleClick");
+                Priv.Click(f, "bt_Add_Click");
+                foreach (DataRow r in Grid(f).Rows)
+                    aRows.Add(string.Join("|", r["SubAcc_No"].ToString().Trim(), r["BudgetType"].ToString().Substring(0, 1),
+                        r["Dep_Id"].ToString().Substring(0, 5), r["Fund_Id"].ToString().Substring(0, 2)));
+            }, f => Pick(f, aKeys.Dequeue()));
+            Assert.Empty(aMsg);
+            Assert.Equal(new[] { "401011|3|02000|20", "401013|2|00000|10" }, aRows);
+        }
+
+        [Fact]
         public void LoadFromBillingSystem_BudgetType2_FillsTheLinesAndSavesThem()
         {
             string cNo = "";

@@ -995,7 +995,6 @@ namespace ElreLix
 						table.Rows[i][8] = cKeyId;
 					}
 					
-					table.Columns["BudgetType"].ReadOnly = true;
 				}
 			}
 		}
@@ -1025,7 +1024,6 @@ namespace ElreLix
 						table.Rows[i][9] = cKeyId;
 					}
 					
-					table.Columns["Dep_Id"].ReadOnly = true;
 				}
 			}
 		}
@@ -1054,7 +1052,6 @@ namespace ElreLix
 						table.Rows[i][10] = cKeyId;
 					}
 					
-					table.Columns["Fund_Id"].ReadOnly = true;
 				}
 			}
 		}
