@@ -5,8 +5,9 @@ namespace wr_DBNAGA1
 {
     /// <summary>
     /// Builds a batch of statements that the server runs in order as one transaction. Field values
-    /// travel as values and are bound as parameters by the server; a value of exactly $0 or '$0'
-    /// is replaced by the running key that setRunning asks for.
+    /// travel as values and are bound by the server as @p0, @p1... in the order they were added
+    /// for the next statement (an update's where or a raw statement may name them); a value of
+    /// exactly $0 or '$0' is replaced by the running key that setRunning asks for.
     /// </summary>
     public class wr_GenSQLStatement
     {
