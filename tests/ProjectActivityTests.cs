@@ -103,7 +103,7 @@ namespace ElreLix.Tests
             Priv.Get<TextBox>(frm, "txt_Budget_Amt").Text = "1,000.00";
             Priv.Get<CheckBox>(frm, "cb_Avg_Plan_Amt").Checked = true;
             Priv.Get<TextBox>(frm, "txt_Remark").Text = "ทดสอบ";
-            d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, f is Form_Find_Dep ? "dg_Dep" : "dg_Fund"), f is Form_Find_Dep ? "02000" : "01"); Priv.Click(f, "bt_OK_Click"); }));
+            d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, "dg_Dep"), f is Form_Find_Fund ? "01" : "02000"); Priv.Click(f, "bt_OK_Click"); }));
             Priv.Click(frm, "bt_Find_Dep_Click");
             Priv.Click(frm, "bt_Find_Fund_Click");
         }
@@ -253,7 +253,7 @@ namespace ElreLix.Tests
                 string cFund_Name = frm.lb_Fund_Name.Text;
                 Assert.Equal(Rows("select FA_Name from mis.FA_FundAccount where FA_Id = '01'").Rows[0][0].ToString().Trim(), cFund_Name);
 
-                d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, f is Form_Find_Dep ? "dg_Dep" : "dg_Fund"), f is Form_Find_Dep ? "01000" : "02"); Priv.Click(f, "bt_Cancel_Click"); }));
+                d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, "dg_Dep"), f is Form_Find_Fund ? "02" : "01000"); Priv.Click(f, "bt_Cancel_Click"); }));
                 Priv.Click(frm, "bt_Find_Dep_Click");
                 Priv.Click(frm, "bt_Find_Fund_Click");
                 d.OnDialog = f => f.BeginInvoke(new Action(() => f.Close()));

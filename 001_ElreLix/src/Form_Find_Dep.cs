@@ -6,15 +6,16 @@ namespace ElreLix
 {
     /// <summary>
     /// Lists the departments that Form_Activity1_Create has already loaded (mis.Department) and
-    /// passes in with setDatas. getDatas returns [Dep_Id, Dep_Name] of the row chosen with ตกลง
-    /// (or a double click), or an empty array when closed without one.
+    /// passes in with setDatas (id and name are the first two columns). getDatas returns
+    /// [Dep_Id, Dep_Name] of the row chosen with ตกลง (or a double click), or an empty array when
+    /// closed without one. Form_Find_Fund is the same dialog over mis.FA_FundAccount.
     /// </summary>
     public class Form_Find_Dep : Form
     {
         private string[] aRetDatas = new string[0];
         private DataGridView dg_Dep;
         private DataGridViewTextBoxColumn Dep_Id;
-        private DataGridViewTextBoxColumn Dep_Name;
+        protected DataGridViewTextBoxColumn Dep_Name;
         private Button bt_OK;
         private Button bt_Cancel;
 
@@ -34,7 +35,7 @@ namespace ElreLix
             {
                 for (Int32 i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    dg_Dep.Rows.Add(ds.Tables[0].Rows[i]["Dep_Id"].ToString().Trim(), ds.Tables[0].Rows[i]["Dep_Name"].ToString().Trim());
+                    dg_Dep.Rows.Add(ds.Tables[0].Rows[i][0].ToString().Trim(), ds.Tables[0].Rows[i][1].ToString().Trim());
                 }
             }
         }
