@@ -9,7 +9,8 @@ namespace ElreLix
     /// <summary>
     /// Picks one row of mis.gf_Supplier (suppliers, and the people named as officer, requester
     /// and committee members). getDatas() gives [supp_id, supp_name], or an empty array when the
-    /// dialog is closed without a choice.
+    /// dialog is closed without a choice. Form_Find_Paid_GItem is the same dialog over another
+    /// list.
     /// </summary>
     public class Form_Find_Supplier : Form
     {
@@ -19,7 +20,7 @@ namespace ElreLix
         private Button bt_Search1;
         private DataGridView dataGridView1;
         private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
+        protected DataGridViewTextBoxColumn Column2;
         private Button bt_OK;
         private Button bt_Cancel;
         private System.ComponentModel.IContainer components = null;
@@ -32,7 +33,7 @@ namespace ElreLix
         /// <summary>
         /// Callers pass "1" or nothing; the list is the same for every caller.
         /// </summary>
-        public void setDatas(string cStatus)
+        public virtual void setDatas(string cStatus)
         {
         }
 
@@ -52,18 +53,30 @@ namespace ElreLix
         }
 
         /// <summary>
-        /// All suppliers, or those whose id or name holds the typed key.
+        /// All suppliers, or those whose id or name holds the typed key: id and name first.
         /// </summary>
-        private void LoadDatas(string cKey)
+        protected virtual DataSet FindRows(string cKey)
         {
-            DB_MIS1_WS mDB = new DB_MIS1_WS();
             string cSql = "select supp_id, supp_name from mis.gf_Supplier ";
             if (cKey != "")
             {
                 cSql += "where supp_id like @p0 or supp_name like @p0 ";
             }
             cSql += "order by supp_id";
-            DataSet mDataSet = mDB.SQLSelect(cSql, "%" + cKey + "%");
+            return new DB_MIS1_WS().SQLSelect(cSql, "%" + cKey + "%");
+        }
+
+        /// <summary>
+        /// What getDatas gives for the chosen row.
+        /// </summary>
+        protected virtual string[] Result(string cId, string cName)
+        {
+            return new string[] { cId, cName };
+        }
+
+        private void LoadDatas(string cKey)
+        {
+            DataSet mDataSet = FindRows(cKey);
 
             dataGridView1.Rows.Clear();
             if (mDataSet.Tables.Count > 0)
@@ -71,8 +84,8 @@ namespace ElreLix
                 for (int i = 0; i < mDataSet.Tables[0].Rows.Count; i++)
                 {
                     dataGridView1.Rows.Add(new object[] {
-                        mDataSet.Tables[0].Rows[i]["supp_id"].ToString().Trim(),
-                        mDataSet.Tables[0].Rows[i]["supp_name"].ToString().Trim() });
+                        mDataSet.Tables[0].Rows[i][0].ToString().Trim(),
+                        mDataSet.Tables[0].Rows[i][1].ToString().Trim() });
                 }
             }
         }
@@ -81,9 +94,8 @@ namespace ElreLix
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
-                aRetDatas = new string[] {
-                    dataGridView1.SelectedRows[0].Cells[0].Value.ToString(),
-                    dataGridView1.SelectedRows[0].Cells[1].Value.ToString() };
+                aRetDatas = Result(dataGridView1.SelectedRows[0].Cells[0].Value.ToString(),
+                    dataGridView1.SelectedRows[0].Cells[1].Value.ToString());
                 Close();
             }
         }
