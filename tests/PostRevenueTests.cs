@@ -50,6 +50,7 @@ namespace ElreLix.Tests
         {
             fList.Close();
             Clean();
+            Seed.Login();
             Thread.CurrentThread.CurrentCulture = oCulture;
         }
 
