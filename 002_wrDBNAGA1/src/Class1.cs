@@ -79,9 +79,8 @@ namespace wr_DBNAGA1
             {
                 try
                 {
-                    StreamReader rFile = new StreamReader(cFileName);
-                    cHost = rFile.ReadLine();
-                    rFile.Close();
+                    using (StreamReader rFile = new StreamReader(cFileName))
+                        cHost = rFile.ReadLine();
 
                     this.cURL = "http://" + cHost + "/NagaWS1/WService1.asmx";
 
@@ -151,9 +150,9 @@ namespace wr_DBNAGA1
 
             try
             {
-                WS_Server1 mWS = new WS_Server1(this.cURL);
-                byte[] bData = mWS.Port10(bByte);
-                mWS.Dispose();
+                byte[] bData;
+                using (WS_Server1 mWS = new WS_Server1(this.cURL))
+                    bData = mWS.Port10(bByte);
 
                 try
                 {

@@ -132,12 +132,13 @@ namespace wr_DBNAGA1
                 long nSize = 0;
                 try
                 {
-                    System.IO.FileStream rFile = new System.IO.FileStream(cTmp_File,
-                        System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    nSize = rFile.Length;
-                    bSmt = new byte[nSize];
-                    nSize = rFile.Read(bSmt, 0, (int)nSize);
-                    rFile.Close();
+                    using (System.IO.FileStream rFile = new System.IO.FileStream(cTmp_File,
+                        System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                    {
+                        nSize = rFile.Length;
+                        bSmt = new byte[nSize];
+                        nSize = rFile.Read(bSmt, 0, (int)nSize);
+                    }
                 }
                 catch
                 {
@@ -161,9 +162,8 @@ namespace wr_DBNAGA1
                     {
                         byte[] bData = mEn.EncryptBinByte(cData, cKey);
                         System.IO.FileInfo fw = new System.IO.FileInfo(cTmp_File);
-                        System.IO.FileStream wFile = new System.IO.FileStream(cTmp_File, System.IO.FileMode.Create);
-                        wFile.Write(bData, 0, bData.Length);
-                        wFile.Close();
+                        using (System.IO.FileStream wFile = new System.IO.FileStream(cTmp_File, System.IO.FileMode.Create))
+                            wFile.Write(bData, 0, bData.Length);
                     }
                     catch
                     {
@@ -673,12 +673,13 @@ namespace wr_DBNAGA1
                             try
                             {
                                 byte[] bData = new wr_Encrypt1(new AllowDLL().getKey1()).EncryptBinByte(cData, cKey);
-                                FileStream mf = new FileStream(cTempFile, FileMode.Create);
-                                mf.Write(bData, 0, bData.Length);
-                                mf.Close();
+                                using (FileStream mf = new FileStream(cTempFile, FileMode.Create))
+                                    mf.Write(bData, 0, bData.Length);
                             }
                             catch
                             {
+                                // A partly written cache would be trusted by the next call.
+                                File.Delete(cTempFile);
 
                             }
 
@@ -770,12 +771,13 @@ namespace wr_DBNAGA1
                             try
                             {
                                 byte[] bData = new wr_Encrypt1(new AllowDLL().getKey1()).EncryptBinByte(cData, cKey);
-                                FileStream mf = new FileStream(cTempFile, FileMode.Create);
-                                mf.Write(bData, 0, bData.Length);
-                                mf.Close();
+                                using (FileStream mf = new FileStream(cTempFile, FileMode.Create))
+                                    mf.Write(bData, 0, bData.Length);
                             }
                             catch
                             {
+                                // A partly written cache would be trusted by the next call.
+                                File.Delete(cTempFile);
 
                             }
 
