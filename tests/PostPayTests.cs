@@ -209,6 +209,13 @@ namespace ElreLix.Tests
                 Priv.Click(lst, "cmdFind_Click");
                 Assert.True(Listed(lst, cNo), "find by " + aFind[0]);
             }
+            // Clearing or typing over the find type leaves the chosen type (4) in force.
+            foreach (string cTyped in new[] { "", "เลขที่" })
+            {
+                cbType.Text = cTyped;
+                Priv.Click(lst, "cmdFind_Click");
+                Assert.True(Listed(lst, cNo), "find type typed as '" + cTyped + "'");
+            }
             ListViewItem oRow = List(lst).Items.Cast<ListViewItem>().First(o => o.Text.Trim() == cNo);
             Assert.Equal(new[] { cNo, cToday, cDesc, "1234.50", "006018", "10PP000001", Seed.cUserId, "", "1, เงินรายได้และผลประโยชน์จากทรัพย์สิน" },
                 new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 }.Select(i => oRow.SubItems[i].Text.Trim()));

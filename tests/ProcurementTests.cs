@@ -47,7 +47,24 @@ namespace ElreLix.Tests
             objSQL.AddStatement("delete from mis.FA_Buy_head where Act_Id like '6501P7%'");
             objSQL.AddStatement("delete from mis.FA_Activity where Act_Id like '6501P7%'");
             objSQL.AddStatement("delete from mis.FA_Project where Project_Id = '6501P701'");
+            objSQL.AddStatement("delete from mis.FA_PO_Runno where Dep_Id = '02000'");
+            objSQL.AddStatement("delete from mis.gf_Supplier where supp_id = '0105551012'");
             new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization());
+        }
+
+        /// <summary>Inserts one row, as another user or the setup of the data would.</summary>
+        private static void Insert(string cTable, params object[] aFieldValues)
+        {
+            wr_GenSQLStatement objSQL = new wr_GenSQLStatement();
+            for (int i = 0; i < aFieldValues.Length; i += 2)
+                objSQL.AddField(aFieldValues[i].ToString(), aFieldValues[i + 1]);
+            objSQL.createInsert(cTable);
+            new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization());
+        }
+
+        private static string ActPaid()
+        {
+            return Cell(Rows("select Paid_Amt from mis.FA_Activity where Act_Id = @p0", cAct), "Paid_Amt");
         }
 
         private static DataTable Rows(string cSql, params object[] aValues)
@@ -246,6 +263,7 @@ namespace ElreLix.Tests
         public void PurchaseOrder_SavesWithItsNumberAndPrintsEveryItem()
         {
             string[][] aAdd = Enumerable.Range(1, 8).Select(i => new[] { "รายการ " + i, "1", "100", cSupp1 }).ToArray();
+            Insert("mis.FA_PO_Runno", "Byear", "65", "runno1", 40, "Dep_Id", "02000");
             using (Form_VCProcurement1 frm = Saved(DialogResult.No, aAdd))
             {
                 string cPO = "";
@@ -256,6 +274,8 @@ namespace ElreLix.Tests
                     Assert.Equal(new[] { "บันทึกข้อมูลเรียบร้อยแล้ว", "คุณต้องการพิมพ์ใบสั่งซื้อจ้างหรือไม่?" }, d.Messages);
                 }
                 Assert.Matches("^กท.01บส0165[0-9]{4}$", cPO);
+                Assert.Equal(int.Parse(cPO.Substring(cPO.Length - 4)), (int)Rows("select runno1 from mis.FA_PO_Runno where Dep_Id = '01000'").Rows[0][0]);
+                Assert.Equal(40, (int)Rows("select runno1 from mis.FA_PO_Runno where Dep_Id = '02000'").Rows[0][0]);
                 DataTable dt = Rows("select * from mis.FA_PO_Head where CutPaid_No = @p0", No(frm));
                 Assert.Equal(new[] { cPO, "2", cSupp1, "800.00" }, new[] { Cell(dt, "PO_No"), Cell(dt, "PO_Type"), Cell(dt, "Supp_Id"), Cell(dt, "Total_Amt") });
                 Assert.Equal(8, Rows("select * from mis.FA_PO_Item where PO_No = @p0", cPO).Rows.Count);
@@ -293,6 +313,21 @@ namespace ElreLix.Tests
         }
 
         [Fact]
+        public void Inspection_PrintsOneRowPerItemPastTheEightTheTemplateHolds()
+        {
+            using (Form_VCProcurement1 frm = Saved(DialogResult.No, Enumerable.Range(1, 9).Select(i => new[] { "รายการ " + i, "1", "100", cSupp1 }).ToArray()))
+            {
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.Yes })
+                {
+                    Work(d, f => { Priv.Click(f, "bt_AddItem_Click"); Priv.Click(f, "bt_Save_Click"); f.Close(); });
+                    Priv.Click(frm, "bt_Print_RV_Click");
+                }
+                using (WordprocessingDocument oDoc = WordprocessingDocument.Open(cReports + "rv01_p.doc", false))
+                    Assert.Equal(1 + 9, oDoc.MainDocumentPart.Document.Body.Elements<Table>().First().Elements<TableRow>().Count());
+            }
+        }
+
+        [Fact]
         public void Pay1_SavesItsDateAndPrints()
         {
             using (Form_VCProcurement1 frm = Saved(DialogResult.No, aPaper))
@@ -308,6 +343,18 @@ namespace ElreLix.Tests
                 Assert.Contains("เลขที่ " + No(frm), cText);
                 Assert.Contains("[✓] ซื้อ", cText);
                 Assert.Contains("เบิกครั้งนี้ 1,200.00 บาท", cText);
+
+                wr_GenSQLStatement objSQL = new wr_GenSQLStatement();
+                objSQL.AddField("pay1_date", "2565-03-15");
+                objSQL.createUpdate("mis.FA_ActivityPaid2", "CutPaid_No = '" + No(frm) + "'");
+                new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization());
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.Yes })
+                {
+                    Work(d, f => { Priv.Click(f, "bt_Save_Click"); f.Close(); });
+                    Priv.Click(frm, "bt_Print_Pay1_Click");
+                    Assert.Equal(new[] { "คุณต้องการพิมพ์ใบกง.1 หรือไม่?" }, d.Messages);
+                }
+                Assert.Contains("มีนาคม พ.ศ. 2565", WordText("pay1"));
             }
         }
 
@@ -355,6 +402,50 @@ namespace ElreLix.Tests
                     Assert.Equal(new[] { "ยอดเงินงบประมาณไม่เพียงพอ" }, d.Messages);
                 }
                 Assert.Equal(0, Rows("select * from mis.FA_Buy_head where Act_Id = @p0", cAct).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Save_RefusesARequestPastWhatOthersLeftOfTheBudgetSinceTheFormOpened()
+        {
+            using (Form_VCProcurement1 frm = Filled("ใช้ในสำนักงาน", aPaper))
+            {
+                wr_GenSQLStatement objSQL = new wr_GenSQLStatement();
+                objSQL.AddField("Paid_Amt", 9000.0);
+                objSQL.createUpdate("mis.FA_Activity", "Act_Id = '" + cAct + "'");
+                new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization());
+                using (ModalDriver d = new ModalDriver())
+                {
+                    Priv.Click(frm, "bt_Save_Click");
+                    Assert.Equal(new[] { "ยอดเงินงบประมาณไม่เพียงพอ" }, d.Messages);
+                }
+                Assert.Equal("-200.00", Priv.Get<TextBox>(frm, "txt_Balance_Amt").Text);
+                Assert.Equal(0, Rows("select * from mis.FA_Buy_head where Act_Id = @p0", cAct).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Edit_SavesAnUnchangedTotalWithCents_CancelGivesBackTheStoredAmount()
+        {
+            using (Form_VCProcurement1 frm = Saved(DialogResult.No, new[] { "ยางลบ", "1", "0.10", cSupp1 }, new[] { "ดินสอ", "1", "0.20", cSupp1 }))
+            {
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.No })
+                {
+                    Priv.Click(frm, "bt_Edit_Click");
+                    Priv.Click(frm, "bt_Save_Click");
+                    Assert.Equal("บันทึกข้อมูลเรียบร้อยแล้ว", d.Messages[0]);
+                }
+                Assert.Equal("0.30", ActPaid());
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.Yes })
+                {
+                    Work(d);
+                    Priv.Click(frm, "bt_Edit_Click");
+                    aItems.Enqueue(aPaper);
+                    Priv.Click(frm, "bt_AddItem_Click");
+                    Priv.Click(frm, "bt_Delete_Click");
+                    Assert.Equal(new[] { "ต้องการลบข้อมูลหรือไม่?", "ลบข้อมูลเรียบร้อยแล้ว" }, d.Messages);
+                }
+                Assert.Equal("0.00", ActPaid());
             }
         }
 
@@ -430,6 +521,15 @@ namespace ElreLix.Tests
                 Assert.StartsWith(cSupp1 + ",", cDefault);
                 Assert.Equal(0, Rows("select * from mis.FA_Buy_head where Act_Id = @p0", cAct).Rows.Count);
             }
+
+            Insert("mis.gf_Supplier", "supp_id", "0105551012", "supp_name", "ร้านทดสอบ", "tax_no", "0105551012", "supp_type", "2");
+            using (Form_VCProcurement1 frm = Filled("ใช้ในสำนักงาน", new[] { "กระดาษ A4", "10", "120", "0105551012" }, aPaper))
+            using (ModalDriver d = new ModalDriver())
+            {
+                Priv.Click(frm, "bt_Save_Click");
+                Assert.Equal(new[] { "กรุณาตรวจสอบผู้ขายให้ตรงกัน" }, d.Messages);
+            }
+            Assert.Equal(0, Rows("select * from mis.FA_Buy_head where Act_Id = @p0", cAct).Rows.Count);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ElreLix.Tests
         private static void Cleanup()
         {
             wr_GenSQLStatement objSQL = new wr_GenSQLStatement();
-            objSQL.AddStatement("delete from mis.FA_Activity where Act_Id like '0101%' and FA_Id='01'");
+            objSQL.AddStatement("delete from mis.FA_Activity where Act_Id like '0101%'");
             objSQL.AddStatement("delete from mis.FA_Project where Project_Id like '0101%' and FA_Id='01'");
             new DB_MIS1_WS().SQLExecuteRun(objSQL.Serialization());
         }
@@ -95,15 +95,15 @@ namespace ElreLix.Tests
 
         /// <summary>
         /// Fills Form_Activity1_Create as a user does: name, budget 1,000.00 split over four
-        /// quarters, remark, and the department and fund chosen in their find dialogs.
+        /// quarters, remark, and the department and fund (cFund) chosen in their find dialogs.
         /// </summary>
-        private static void FillActivity(Form_Activity1_Create frm, ModalDriver d, string cName)
+        private static void FillActivity(Form_Activity1_Create frm, ModalDriver d, string cName, string cFund = "01")
         {
             Priv.Get<TextBox>(frm, "txt_Activity_Name").Text = cName;
             Priv.Get<TextBox>(frm, "txt_Budget_Amt").Text = "1,000.00";
             Priv.Get<CheckBox>(frm, "cb_Avg_Plan_Amt").Checked = true;
             Priv.Get<TextBox>(frm, "txt_Remark").Text = "ทดสอบ";
-            d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, "dg_Dep"), f is Form_Find_Fund ? "01" : "02000"); Priv.Click(f, "bt_OK_Click"); }));
+            d.OnDialog = f => f.BeginInvoke(new Action(() => { Pick(Grid(f, "dg_Dep"), f is Form_Find_Fund ? cFund : "02000"); Priv.Click(f, "bt_OK_Click"); }));
             Priv.Click(frm, "bt_Find_Dep_Click");
             Priv.Click(frm, "bt_Find_Fund_Click");
         }
@@ -228,6 +228,7 @@ namespace ElreLix.Tests
         [InlineData("txt_Dep_Id", "", "กรุณาเลือก หน่วยงานรับผิดชอบ")]
         [InlineData("txt_FA_Id", "", "กรุณาเลือก กองทุน")]
         [InlineData("txt_Plan_Amt4", "0.00", "กรุณาใส่ จำนวนเงินแผนไตรมาส ให้ถูกต้อง")]
+        [InlineData("txt_Budget_Amt", "", "กรุณาใส่ จำนวนงบประมาณ")]
         public void ActivityCreate_RefusesAMissingFieldWithItsMessage(string cField, string cValue, string cMessage)
         {
             using (ModalDriver d = new ModalDriver())
@@ -239,6 +240,64 @@ namespace ElreLix.Tests
                 Assert.True(frm.Visible);
             }
             Assert.Equal(0, Rows("select * from mis.FA_Activity where Act_Id like '01011999%'").Rows.Count);
+        }
+
+        [Fact]
+        public void ActivityCreate_QuarterAmountsWithCentsAddingUpToTheBudgetAreSaved()
+        {
+            using (ModalDriver d = new ModalDriver())
+            using (Form_Activity1_Create frm = OpenCreate(d))
+            {
+                Priv.Get<TextBox>(frm, "txt_Budget_Amt").Text = "850.45";
+                Priv.Get<TextBox>(frm, "txt_Plan_Amt1").Text = "250.10";
+                Priv.Get<TextBox>(frm, "txt_Plan_Amt2").Text = "250.10";
+                Priv.Get<TextBox>(frm, "txt_Plan_Amt3").Text = "250.10";
+                Priv.Get<TextBox>(frm, "txt_Plan_Amt4").Text = "100.15";
+                Priv.Click(frm, "bt_OK_Click");
+                Assert.Equal(new[] { "บันทึกข้อมูลเรียบร้อยแล้ว" }, d.Messages);
+            }
+            Assert.Equal(850.45m, (decimal)Rows("select Budget_Amt from mis.FA_Activity where Act_Id like '01011999%'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Activity_SavesTheChosenFundOnAddAndEdit_AndAnEditKeepsTheSubType()
+        {
+            string cProject_Id = NewProject();
+            using (Form_Activity1_Add frm = OpenActivities(cProject_Id))
+            {
+                WithCreate(frm, "bt_Activity_Add_Click", (f, d1) => { FillActivity(f, d1, "หนึ่ง"); Priv.Get<ComboBox>(f, "cbb_BudgetSubType_Id_And_Name").Text = "1, ย่อย"; });
+                WithCreate(frm, "bt_Activity_Add_Click", (f, d1) => FillActivity(f, d1, "สอง", "02"));
+                DataTable dt = Rows("select Act_Name, FA_Id, BudgetSubType from mis.FA_Activity where Project_Id = @p0 order by Act_Id", cProject_Id);
+                Assert.Equal(new[] { "01", "1", "02" }, new[] { dt.Rows[0]["FA_Id"].ToString(), dt.Rows[0]["BudgetSubType"].ToString(), dt.Rows[1]["FA_Id"].ToString() });
+
+                string cAct1 = Grid(frm, "dg_Activity").Rows[0].Cells[0].Value.ToString();
+                Pick(Grid(frm, "dg_Activity"), cAct1);
+                WithCreate(frm, "bt_Activity_Edit_Click", (f, d1) => Priv.Get<TextBox>(f, "txt_Remark").Text = "แก้ไข");
+                Assert.Equal("1", Rows("select BudgetSubType from mis.FA_Activity where Act_Id = @p0", cAct1).Rows[0][0].ToString());
+
+                Pick(Grid(frm, "dg_Activity"), cAct1);
+                WithCreate(frm, "bt_Activity_Edit_Click", (f, d1) =>
+                {
+                    d1.OnDialog = g => g.BeginInvoke(new Action(() => { Pick(Grid(g, "dg_Dep"), "02"); Priv.Click(g, "bt_OK_Click"); }));
+                    Priv.Click(f, "bt_Find_Fund_Click");
+                });
+                Assert.Equal("02", Rows("select FA_Id from mis.FA_Activity where Act_Id = @p0", cAct1).Rows[0][0].ToString());
+            }
+        }
+
+        [Fact]
+        public void ActivityAdd_ABudgetTypeWithoutProjectsListsNoneOfThePreviousTypes()
+        {
+            string cProject_Id = NewProject();
+            string cOther = Rows("select BudgetType_Id from mis.FA_BudgetType where FA_Id = '01' and BudgetType_Id <> @p0 order by BudgetType_Id", cProject_Id.Substring(4, 1)).Rows[0][0].ToString().Trim();
+            using (Form_Activity1_Add frm = OpenActivities(cProject_Id))
+            {
+                WithCreate(frm, "bt_Activity_Add_Click", (f, d1) => FillActivity(f, d1, "หนึ่ง"));
+                Assert.Equal(1, Grid(frm, "dg_Activity").Rows.Count);
+                ClickRow(frm, "dg_BudgetType", "dg_BudgetType_CellMouseClick", cOther);
+                Assert.Equal(new[] { 0, 0 }, new[] { Grid(frm, "dg_Project").Rows.Count, Grid(frm, "dg_Activity").Rows.Count });
+                Assert.Equal("0.00", Priv.Get<TextBox>(frm, "txt_Budget_Amt").Text);
+            }
         }
 
         [Fact]

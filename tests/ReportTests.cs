@@ -343,6 +343,35 @@ namespace ElreLix.Tests
         }
 
         [Fact]
+        public void PerformanceAndBalanceSheet_WithoutTheirTemplate_SayTheCopyFailed()
+        {
+            foreach (string cName in new[] { "GLBook2", "GLBook3" })
+            {
+                Form f = Open(NewForm("FormReport_" + cName), "01/10/2565", "31/10/2565", ReportData.cFund);
+                File.Move(cReports + "List" + cName + ".xls", cReports + "List" + cName + ".bak");
+                try
+                {
+                    Assert.Equal(new[] { "ไม่สามารถสำเนาแฟ้มรายงานได้" }, Print(f, "bt_print_Click", "List" + cName + "_p.xls"));
+                    Assert.Equal(Cursors.Default, f.Cursor);
+                }
+                finally
+                {
+                    File.Move(cReports + "List" + cName + ".bak", cReports + "List" + cName + ".xls");
+                }
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void LedgerRollUp_AnAccountThatIsItsOwnParentStopsAfterTenLevels()
+        {
+            wr_GLClass1 oGL = new wr_GLClass1();
+            oGL.AddAccount("1101010101", "1101010101", 100, 0, 0, 0);
+            oGL.CalculateAccount();
+            Assert.Equal(1100, oGL.getBalanceAmount("1101010101")[4]);
+        }
+
+        [Fact]
         public void SelectionThatExcludesEveryRow_SaysNoDataAndPrintsNothing()
         {
             // Fund 95 has no rows of department 04000.

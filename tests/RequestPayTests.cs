@@ -395,6 +395,32 @@ namespace ElreLix.Tests
         }
 
         [Fact]
+        public void Edit_SavesAnUnchangedTotalWithCents_CancelGivesBackTheStoredAmount()
+        {
+            using (Form_VCRequestPay2 frm = Filled(0, Item("ค่าไฟฟ้า", "1", "0.10"), Item("ค่าน้ำ", "1", "0.20")))
+            {
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.No })
+                {
+                    Priv.Click(frm, "bt_Save_Click");
+                    Priv.Click(frm, "bt_Edit_Click");
+                    Priv.Click(frm, "bt_Save_Click");
+                    Assert.Equal(new[] { "บันทึกข้อมูลเรียบร้อยแล้ว", "คุณต้องการพิมพ์ใบกง2 หรือไม่?", "บันทึกข้อมูลเรียบร้อยแล้ว", "คุณต้องการพิมพ์ใบกง2 หรือไม่?" }, d.Messages);
+                }
+                Assert.Equal("0.30", ActPaid());
+                using (ModalDriver d = new ModalDriver { Answer = DialogResult.Yes })
+                {
+                    Work(d);
+                    Priv.Click(frm, "bt_Edit_Click");
+                    aItems.Enqueue(Item("ค่าโทรศัพท์", "1", "100"));
+                    Priv.Click(frm, "bt_AddItem_Click");
+                    Priv.Click(frm, "bt_Delete_Click");
+                    Assert.Equal(new[] { "ต้องการลบข้อมูลหรือไม่?", "ลบข้อมูลเรียบร้อยแล้ว" }, d.Messages);
+                }
+                Assert.Equal("0.00", ActPaid());
+            }
+        }
+
+        [Fact]
         public void EmptyRequiredFields_AreRefused()
         {
             using (Form_VCRequestPay2 frm = Filled(0, f =>

@@ -16,7 +16,8 @@ namespace ElreLix
                 else
                 {
                     s1 = cDate.Split('/');
-                    cReturn1 = s1[2] + "-" + s1[1] + "-" + s1[0];
+                    if (s1.Length == 3)
+                        cReturn1 = s1[2] + "-" + s1[1] + "-" + s1[0];
                 }
             }
             return cReturn1;

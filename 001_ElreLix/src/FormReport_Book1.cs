@@ -160,6 +160,7 @@ namespace ElreLix
                 Naga_File xFile = new Naga_File();
                 if (!xFile.CopyFile(cFile, cCopyFile, true))
                 {
+                    this.Cursor = Cursors.Default;
                     MessageBox.Show(this, "ไม่สามารถสำเนาแฟ้มรายงานได้", "Error", 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -200,8 +201,9 @@ namespace ElreLix
                         no_Row++;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 try
                 {

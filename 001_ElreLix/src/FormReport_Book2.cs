@@ -215,9 +215,9 @@ namespace ElreLix
 
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(this, ex.Message);
                     }
                     gRep.SetVisible(true);
                 }

@@ -504,8 +504,8 @@ namespace ElreLix
                 this.Cursor = Cursors.WaitCursor;
                 Excel.Application objExcel = new Excel.Application();
                 // Excel stays hidden while it is filled and is shown only at the end. If an error
-                // occurs, the inner catch still reaches Visible = true with whatever was filled so
-                // far. An error in Open leaves the instance hidden.
+                // occurs, it is shown and the inner catch still reaches Visible = true with
+                // whatever was filled so far. An error in Open leaves the instance hidden.
                 objExcel.DisplayAlerts = false;
                 objExcel.Visible = false;
                 // Each run copies the clean template over the _p working file and opens only the
@@ -579,13 +579,15 @@ namespace ElreLix
                             iStartRow++;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     objExcel.Visible = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 this.Cursor = Cursors.Default;
             }
@@ -770,13 +772,15 @@ namespace ElreLix
                             iStartRow++;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     objExcel.Visible = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 this.Cursor = Cursors.Default;
             }
@@ -1095,13 +1099,15 @@ namespace ElreLix
                             iStartRow++;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     objExcel.Visible = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 this.Cursor = Cursors.Default;
             }

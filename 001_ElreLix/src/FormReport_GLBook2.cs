@@ -282,6 +282,17 @@ namespace ElreLix
 
                     object oMissing = System.Reflection.Missing.Value;
 
+                    string sNewFileName = @"C:\GarriRoAccount\Reports\ListGLBook2_p.xls";
+                    string sTempFileName = @"C:\GarriRoAccount\Reports\ListGLBook2.xls";
+                    // The template is copied over the working file on every run, so filling the
+                    // sheet never changes the template. An existing copy is overwritten. When the
+                    // copy fails (the working file still open, no template), Excel is not started.
+                    if (!new Naga_OfficeLib1.Naga_File().CopyFile(sTempFileName, sNewFileName, true))
+                    {
+                        MessageBox.Show(this, "ไม่สามารถสำเนาแฟ้มรายงานได้", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     Excel.Application oExcel = null;
                     oExcel = new Excel.Application();
@@ -289,12 +300,6 @@ namespace ElreLix
                     // Excel stays hidden while cells are filled and is only shown once the
                     // workbook has been written.
                     oExcel.Visible = false;
-
-                    string sNewFileName = @"C:\GarriRoAccount\Reports\ListGLBook2_p.xls";
-                    string sTempFileName = @"C:\GarriRoAccount\Reports\ListGLBook2.xls";
-                    // The template is copied over the working file on every run, so filling the
-                    // sheet never changes the template. An existing copy is overwritten.
-                    System.IO.File.Copy(sTempFileName, sNewFileName, true);
 
                     try
                     {
@@ -383,15 +388,16 @@ namespace ElreLix
 
                         }
 
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(this, ex.Message);
                         }
 
                         oExcel.Visible = true;
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(this, ex.Message);
                     }
                  
                     this.Cursor = System.Windows.Forms.Cursors.Default;

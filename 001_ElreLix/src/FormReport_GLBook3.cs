@@ -230,16 +230,20 @@ namespace ElreLix
                 }
 
                 object oMissing = System.Type.Missing;
-                this.Cursor = Cursors.WaitCursor;
-                Excel.Application oExcel = new Excel.Application();
-                oExcel.Visible = false;
                 string oFile1, oTmp;
                 oTmp = "C:\\GarriRoAccount\\Reports\\ListGLBook3_p.xls";
                 oFile1 = "C:\\GarriRoAccount\\Reports\\ListGLBook3.xls";
                 // The template is copied to a working file first so the report is filled without
-                // altering ListGLBook3.xls; the copy overwrites any earlier output, so a working
-                // file still open in Excel makes this call throw before the try block.
-                File.Copy(oFile1, oTmp, true);
+                // altering ListGLBook3.xls; the copy overwrites any earlier output. When it fails
+                // (the working file still open in Excel, no template), Excel is not started.
+                if (!new Naga_OfficeLib1.Naga_File().CopyFile(oFile1, oTmp, true))
+                {
+                    MessageBox.Show(this, "ไม่สามารถสำเนาแฟ้มรายงานได้", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                this.Cursor = Cursors.WaitCursor;
+                Excel.Application oExcel = new Excel.Application();
+                oExcel.Visible = false;
                 try
                 {
                     Excel.Workbook oWB = oExcel.Workbooks.Open(oTmp, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
@@ -306,16 +310,18 @@ namespace ElreLix
                             iRow += 1;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     // Excel is made visible only after the workbook opens; the user then owns the
                     // application and saves or closes it. The Excel instance is not shut down
                     // here.
                     oExcel.Visible = true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 this.Cursor = Cursors.Default;
             }

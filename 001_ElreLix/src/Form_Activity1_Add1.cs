@@ -222,8 +222,9 @@ namespace ElreLix
 
         private void dg_BudgetType_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Changing budget type reloads projects but leaves activity rows in place, so the
-            // total still reflects those rows.
+            // Changing budget type reloads projects; the activities belong to a project of the
+            // previous type, so they are cleared too and the total drops to zero.
+            dg_Activity.Rows.Clear();
             LoadProjectDatas();
             txt_Budget_Amt.Text = CalculatorBudgetAmt().ToString("N2");
         }
@@ -337,12 +338,13 @@ namespace ElreLix
                 SqlText(dg_BudgetType.SelectedRows[0].Cells[0].Value) + @"%' and FA_Id = '" + SqlText(LogonDatas.cFAId) + "' order by Project_id ";
             
             DataSet ds = ws.SQLSelect(SQL);
+            // Cleared even when the budget type has no projects, so none of the previous type's
+            // projects stay listed.
+            dg_Project.Rows.Clear();
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    // Same rule as activities: an empty result keeps the old project rows.
-                    dg_Project.Rows.Clear();
                     for (Int32 i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
                         Object[] XRowData ={ "", "" };

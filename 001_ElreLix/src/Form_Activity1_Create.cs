@@ -125,6 +125,12 @@ namespace ElreLix
                     // the plan, remark, department and fund can change.
                     txt_Budget_Amt.Enabled = false;
                     txt_Remark.Text = ds.Tables[0].Rows[0]["Remark"].ToString().Trim();
+                    // The stored sub-type is shown, so the update writes it back unchanged; a
+                    // blank one keeps the default text.
+                    if (ds.Tables[0].Rows[0]["BudgetSubType"].ToString().Trim() != "")
+                    {
+                        cbb_BudgetSubType_Id_And_Name.Text = ds.Tables[0].Rows[0]["BudgetSubType"].ToString().Trim();
+                    }
                     // ScheduleMonth holds 12 '0'/'1' flags in fiscal order from October to
                     // September, the same order Save1 writes them. Index 0 is October and index 3
                     // is January.
@@ -319,7 +325,7 @@ namespace ElreLix
                 txt_Activity_Name.Focus();
                 return false;
             }
-            if (Convert.ToDouble(txt_Budget_Amt.Text) == 0)
+            if (new Val(txt_Budget_Amt.Text).getDouble() == 0)
             {
                 MessageBox.Show(this, "กรุณาใส่ จำนวนงบประมาณ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txt_Budget_Amt.Focus();
@@ -337,10 +343,10 @@ namespace ElreLix
                 MessageBox.Show(this, "กรุณาเลือก แผนการใช้เงิน", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            // Pn1 adds up the amounts of the quarters that have a ticked month. Mon_plan marks
-            // which quarters were included, so each included quarter can later be checked for a
-            // non-zero amount.
-            double Pn1 = 0;
+            // Pn1 adds up the amounts of the quarters that have a ticked month, in decimal so that
+            // amounts with cents add up exactly. Mon_plan marks which quarters were included, so
+            // each included quarter can later be checked for a non-zero amount.
+            decimal Pn1 = 0;
             double[] Mon_plan = new double[4];
             // Quarter 1 covers October–December, quarter 2 January–March, quarter 3 April–June and
             // quarter 4 July–September.
@@ -350,7 +356,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt1.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDouble(txt_Plan_Amt1.Text);
+                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt1.Text);
                 Mon_plan[0] = 1;
             }
             if (cb_Mon1.Checked == true || cb_Mon2.Checked == true || cb_Mon3.Checked == true)
@@ -359,7 +365,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt2.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDouble(txt_Plan_Amt2.Text);
+                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt2.Text);
                 Mon_plan[1] = 2;
             }
             if (cb_Mon4.Checked == true || cb_Mon5.Checked == true || cb_Mon6.Checked == true)
@@ -368,7 +374,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt3.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDouble(txt_Plan_Amt3.Text);
+                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt3.Text);
                 Mon_plan[2] = 3;
             }
             if (cb_Mon7.Checked == true || cb_Mon8.Checked == true || cb_Mon9.Checked == true)
@@ -377,19 +383,19 @@ namespace ElreLix
                 {
                     txt_Plan_Amt4.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDouble(txt_Plan_Amt4.Text);
+                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt4.Text);
                 Mon_plan[3] = 4;
             }
             // Together with the next check, this requires the plan sum to equal the budget. For
             // example, a budget of 1,000.00 with plans 300+300+400 passes, but 300+300+300 is
             // rejected.
-            if (Pn1 > Convert.ToDouble(txt_Budget_Amt.Text))
+            if (Pn1 > Convert.ToDecimal(txt_Budget_Amt.Text))
             {
                 MessageBox.Show(this, "แผนไตรมาส เกินจำนวนเงินงบประมาณ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 chkPlan();
                 return false;
             }
-            if (Pn1 < Convert.ToDouble(txt_Budget_Amt.Text.Trim()))
+            if (Pn1 < Convert.ToDecimal(txt_Budget_Amt.Text.Trim()))
             {
                 MessageBox.Show(this, "กรุณาใส่ จำนวนเงินแผนไตรมาส ให้ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 chkPlan();
@@ -569,7 +575,7 @@ namespace ElreLix
                 objSQL.AddField("Act_Id", lb_Activity_Id1.Text.Trim() + txt_Activity_Id2.Text.Trim() + lb_PaidType_Id.Text.Trim());
                 objSQL.AddField("Act_Name", txt_Activity_Name.Text.Trim());
                 objSQL.AddField("Project_Id", Project_Id[0]);
-                objSQL.AddField("FA_Id", LogonDatas.cFAId);
+                objSQL.AddField("FA_Id", txt_FA_Id.Text.Trim());
                 objSQL.AddField("Dep_Id", txt_Dep_Id.Text.Trim());
                 objSQL.AddField("Budget_Amt", new Val(txt_Budget_Amt.Text.Trim()).getDouble());
                 // A new activity starts with all running totals at zero.
@@ -602,7 +608,7 @@ namespace ElreLix
                 // Budget_Year, Project_Id and the zeroed running totals are set only on insert. An
                 // edit leaves them unchanged.
                 objSQL.AddField("Act_Name", txt_Activity_Name.Text.Trim());
-                objSQL.AddField("FA_Id", LogonDatas.cFAId);
+                objSQL.AddField("FA_Id", txt_FA_Id.Text.Trim());
                 objSQL.AddField("Dep_Id", txt_Dep_Id.Text.Trim());
                 objSQL.AddField("Budget_Amt", new Val(txt_Budget_Amt.Text.Trim()).getDouble());               
                 objSQL.AddField("Remark", txt_Remark.Text.Trim());
@@ -614,7 +620,7 @@ namespace ElreLix
                 objSQL.AddField("Plan_Amt4", new Val(txt_Plan_Amt4.Text.Trim()).getDouble());
                 objSQL.AddField("Chk", " ");
                 // FA_Id in the WHERE clause comes from LogonDatas.cFAId and not from txt_FA_Id, so
-                // the edit matches the row saved under the logged-on value.
+                // the edit matches the row as it was listed; the chosen fund is what is written.
                 objSQL.createUpdate("mis.FA_Activity", "Act_Id = '" + (lb_Activity_Id1.Text.Trim() + txt_Activity_Id2.Text.Trim() + lb_PaidType_Id.Text.Trim()).Replace("'", "''") + "' and FA_Id='" + LogonDatas.cFAId + "'");
                 if (objWsQuery.SQLExecuteRun(objSQL.Serialization()) > 0)
                 {
@@ -693,6 +699,7 @@ namespace ElreLix
             Form_Find_Fund frmFun = new Form_Find_Fund();
             frmFun.ShowDialog(this);
             string[] aData = frmFun.getDatas();
+            frmFun.Dispose();
             // The lookup can be closed without a choice. Fewer than two values leaves the current
             // fund as it is.
             if (aData.Length >= 2)
@@ -709,6 +716,7 @@ namespace ElreLix
             frm.setDatas(ds_Dep);
             frm.ShowDialog(this);
             string[] aZipSure = frm.getDatas();
+            frm.Dispose();
             if (aZipSure.Length >= 2)
             {
                 txt_Dep_Id.Text = aZipSure[0];
@@ -737,8 +745,8 @@ namespace ElreLix
         /// </summary>
         private void cb_Avg_Plan_Amt_CheckedChanged(object sender, EventArgs e)
         {
-            // Throws if the budget box is empty.
-            Double Amt1 = Convert.ToDouble(txt_Budget_Amt.Text) / 4;
+            // An empty budget box counts as zero.
+            Double Amt1 = new Val(txt_Budget_Amt.Text).getDouble() / 4;
             if (cb_Avg_Plan_Amt.Checked)
             {
                 cb_Mon10.Checked = true;
@@ -789,13 +797,13 @@ namespace ElreLix
         }
 
         /// <summary>
-        /// Reformats the text to N2. For example, 1234.5 becomes "1,234.50".
+        /// Reformats the text to N2. For example, 1234.5 becomes "1,234.50", and a lone "." 0.00.
         /// </summary>
         private void txt_Budget_Amt_Leave(object sender, EventArgs e)
         {
             if (txt_Budget_Amt.Text.Length > 0)
             {
-                txt_Budget_Amt.Text = Convert.ToDouble(txt_Budget_Amt.Text).ToString("N2");
+                txt_Budget_Amt.Text = new Val(txt_Budget_Amt.Text).getDouble().ToString("N2");
             }
         }
 

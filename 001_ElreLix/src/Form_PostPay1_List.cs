@@ -117,6 +117,7 @@ namespace ElreLix
 			// 
 			// FindType
 			// 
+			this.FindType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.FindType.Font = new System.Drawing.Font("CordiaUPC", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(222)));
 			this.FindType.Items.AddRange(new object[] {
             "1. เลขที่อ้างอิง",
@@ -286,8 +287,8 @@ namespace ElreLix
 			bool bLoadstatus=false;
 			this.listItem1.Items.Clear();
 			
-			// Only the leading digit of the chosen item picks the column. An empty FindType makes
-			// Substring throw.
+			// Only the leading digit of the chosen item picks the column. FindType is a drop-down
+			// list, so it always holds one of its items once Load has chosen one.
 			string cFindType=FindType.Text.Substring(0,1);
 			string cSql=" ";
 			// Single quotes are doubled so the key can sit inside the SQL string literal.

@@ -2964,8 +2964,9 @@ namespace ElreLix
                         }
                    
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     newExcelAppplication.Visible = true;
                     this.Cursor = Cursors.Default;
@@ -3149,8 +3150,9 @@ namespace ElreLix
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message);
                 }
                 newExcelAppplication.Visible = true;
                 this.Cursor = Cursors.Default;
@@ -3292,8 +3294,9 @@ namespace ElreLix
                         }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(this, ex.Message);
                     }
                     newExcelAppplication.Visible = true;
                     this.Cursor = Cursors.Default;

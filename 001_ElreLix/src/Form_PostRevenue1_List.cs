@@ -128,6 +128,7 @@ namespace ElreLix
             // 
             // FindType
             // 
+            this.FindType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FindType.Font = new System.Drawing.Font("CordiaUPC", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.FindType.Items.AddRange(new object[] {
             "1. เลขที่อ้างอิง",
@@ -283,8 +284,8 @@ namespace ElreLix
 
             listItem1.Items.Clear();
             // The search column comes from the first character of the item text, such as "1. ...".
-            // This throws if FindType has no text, which is why the Load handler selects an item
-            // first.
+            // FindType is a drop-down list, so once the Load handler has selected an item it
+            // always holds one.
             string cType = FindType.Text.Substring(0, 1);
             string cFind = " ";
             // Doubling single quotes keeps the typed text inside the quoted SQL LIKE pattern.

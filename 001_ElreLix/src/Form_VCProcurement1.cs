@@ -521,10 +521,16 @@ namespace ElreLix
                                 new Val(mDataSet.Tables[0].Rows[0]["Paid_Amt"].ToString().Trim()).getDouble();
 
                     Double d3 = d1 - d2;
-                    // Only an exactly zero remaining budget is refused here. An overspend caused
-                    // by this request is caught later by the negative-balance check on
-                    // txt_Balance_Amt.
-                    if (d3 == 0)
+                    // Only an exactly zero remaining budget is refused here, for a new request;
+                    // an edit's own amount is already inside Paid_Amt. A new request's balance is
+                    // worked out again from this fresh figure, so the negative-balance check on
+                    // txt_Balance_Amt counts what other requests cut since the form was opened.
+                    if (cEditStt == "1")
+                    {
+                        txt_Income_Amt.Text = d3.ToString("N2");
+                        SumTotal();
+                    }
+                    if (d3 == 0 && cEditStt == "1")
                     {
                         MessageBox.Show(this, "ยอดเงินคงเหลือไม่พอ", "แจ้งเตือน",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -600,7 +606,7 @@ namespace ElreLix
                 {
                     // Collects every row's supplier id (column 9) so each can be checked against
                     // the first row. Every item on one request must carry the first row's supplier
-                    // id. A row whose id does not contain that text stops the save.
+                    // id. A row with any other id stops the save.
                     cAllT = cAllT + dg_BuyItem.Rows[i].Cells[9].Value.ToString().Trim() + ",";
                 }
 
@@ -611,7 +617,7 @@ namespace ElreLix
 
                 for (int i = 0; i < aT.Length; i++)
                 {
-                    if (aT[i].IndexOf(dg_BuyItem.Rows[0].Cells[9].Value.ToString().Trim()) < 0)
+                    if (!aT[i].Equals(dg_BuyItem.Rows[0].Cells[9].Value.ToString().Trim()))
                     {
                         MessageBox.Show(this, "กรุณาตรวจสอบผู้ขายให้ตรงกัน", "แจ้งเตือน",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -658,7 +664,7 @@ namespace ElreLix
                 // branch of Save1 never changes mis.FA_Activity.Paid_Amt, so a different total
                 // would leave the activity's spent amount out of step with the items. To change
                 // the total, cancel the cut-off and enter it again.
-                if (nChkPaidAmt != nNetPaid)
+                if (Math.Round(nChkPaidAmt, 2) != Math.Round(nNetPaid, 2))
                 {
                     MessageBox.Show(this, "กรุณาตรวจสอบยอดเงินจ่ายครั้งนี้ เนื่องจากยอดไม่ตรงกับยอดเดิม!", "แจ้งเตือน",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1346,10 +1352,14 @@ namespace ElreLix
         {
             DB_MIS1_WS xDB = new DB_MIS1_WS();
             wr_GenSQLStatement xSQL = new wr_GenSQLStatement();
-            // Row 0 is read without a count check, so the request must still exist and not already
-            // be cancelled.
-            DataSet mDataSet = xDB.SQLSelect("select FinanceChk, PlanChk, chk, CutPaid_No from mis.FA_ActivityPaid where chk not in('x','X') and CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
-            if (mDataSet.Tables[0].Rows[0]["FinanceChk"].ToString().Trim() == "B")
+            // A request already cancelled elsewhere is no longer found.
+            DataSet mDataSet = xDB.SQLSelect("select FinanceChk, PlanChk, chk, CutPaid_No, Cut_Amt from mis.FA_ActivityPaid where chk not in('x','X') and CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
+            if (mDataSet.Tables.Count == 0 || mDataSet.Tables[0].Rows.Count == 0)
+            {
+                MessageBox.Show(this, "ลบข้อมูลไม่สำเร็จ", "แจ้งเตือน",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (mDataSet.Tables[0].Rows[0]["FinanceChk"].ToString().Trim() == "B")
             {
                 MessageBox.Show(this, "ยกเลิกเลขที่ตัดยอด " + mDataSet.Tables[0].Rows[0]["CutPaid_No"].ToString().Trim() + " ไม่ได้! เนื่องจากได้ทำงบหน้าในใบสำคัญเบิกเงินแล้ว", "แจ้งเตือน",
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1368,9 +1378,10 @@ namespace ElreLix
                 {
                     xSQL.AddStatement("update mis.FA_ActivityPaid set chk = 'X' where CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
                     xSQL.AddStatement("update mis.FA_Buy_head set chk = 'X' where CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
-                    // Reverses the increment made at insert time, using the paid amount on screen.
+                    // Reverses the increment made at insert time, using the stored amount, not
+                    // the total on screen, which an unsaved edit may have changed.
                     xSQL.AddStatement("update mis.FA_Activity set Paid_Amt = Paid_Amt - " +
-                                    new Val(txt_Paid_Amt.Text.Trim()).getDouble() + 
+                                    new Val(mDataSet.Tables[0].Rows[0]["Cut_Amt"].ToString().Trim()).getDouble() + 
                                     " where Act_Id = '" + 
                                     SqlText(txt_Activity_Id.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
                     if (xDB.SQLExecuteRun(xSQL.Serialization()) > 0)

@@ -212,10 +212,10 @@ namespace ElreLix
             #region Saving
             if (cEditStt == "1")
             {
-                // The counter is read and incremented in the same batch as the inserts. The
-                // generated number is prefix + department + year + "$0", built from the FA id,
+                // The department's counter row is read and incremented in the same batch as the
+                // inserts. The generated number is prefix + department + year + "$0", built from the FA id,
                 // type letters, rc and cYear.
-                objSQLCommand.setRunning("กท." + LogonDatas.cFAId + cPO_Type + rc + cYear + "$0", "select Byear,runno1 from mis.FA_PO_Runno", "update mis.FA_PO_Runno set runno1=runno1+1", 1, 4, 1);
+                objSQLCommand.setRunning("กท." + LogonDatas.cFAId + cPO_Type + rc + cYear + "$0", "select Byear,runno1 from mis.FA_PO_Runno where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", "update mis.FA_PO_Runno set runno1=runno1+1 where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", 1, 4, 1);
                 objSQLCommand.AddField("Budget_Year", LogonDatas.cBudgetYear);
                 objSQLCommand.AddField("CutPaid_No", cCutPaidNo);
                 objSQLCommand.AddField("PO_No", cPONo);
@@ -450,7 +450,7 @@ namespace ElreLix
                     // rows are added so that each item gets its own row.
                     if (datasetx.Tables[0].Rows.Count >= 8)
                     {
-                        msWord.InsertTableRows(2, 2, 2, datasetx.Tables[0].Rows.Count - 1);
+                        msWord.InsertTableRows(2, 2, 2, datasetx.Tables[0].Rows.Count - 7);
                     }
                     // Row 1 of table 2 is the header, so items start at row 2.
                     int ia = 2;

@@ -97,6 +97,8 @@ namespace ElreLix
                     }
                     else
                     {
+                        // The form prints the date already saved, not today's date in the box.
+                        txt_Pay1_Date.Text = new ChkThaiDate().thaiDate(ds.Tables[0].Rows[0]["pay1_date"].ToString().Trim());
                         DialogResult dlgr = MessageBox.Show(this, "คุณต้องการพิมพ์ใบกง.1 หรือไม่?", "แจ้งเตือน", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                         if (dlgr == DialogResult.Yes)

@@ -341,9 +341,11 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                         }
                     }
                     //หากมีรายการมากกว่า 8 รายการ ให้เพิ่มแถว ไปเรื่อยๆตามจำนวนรายการที่หายไป
-                    if (dsData.Tables[0].Rows.Count > 8)
+                    // Only template 1 lists the items, in table 1; table 1 of template 3 is the
+                    // committee.
+                    if (nFile == 1 && dsData.Tables[0].Rows.Count > 8)
                     {
-                        msWord1.InsertTableRows(1, 2, 1, dsData.Tables[0].Rows.Count - 1);
+                        msWord1.InsertTableRows(1, 2, 1, dsData.Tables[0].Rows.Count - 8);
                     }
                     if (nFile == 1)
                     {
@@ -613,8 +615,8 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                        
                     }
                     msWord1.SetVisible(true);
-                    bt_Save.Enabled = true;
                 }
+                bt_Save.Enabled = true;
             }
             else
             {

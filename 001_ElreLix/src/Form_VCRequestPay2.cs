@@ -507,9 +507,9 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
 
         /// <summary>
         /// Runs its checks in this order and stops at the first failure: the date, the activity's
-        /// remaining budget being exactly zero, a request type, a requester name, a description,
-        /// then (in edit status only) a match with the saved paid amount, and finally a
-        /// non-negative balance. Each failure shows a message and returns false.
+        /// remaining budget being exactly zero (new requests only), a request type, a requester
+        /// name, a description, then (in edit status only) a match with the saved paid amount, and
+        /// finally a non-negative balance. Each failure shows a message and returns false.
         /// </summary>
         private bool CheckValid()
         {
@@ -535,9 +535,16 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                         + new Val(cData.Tables[0].Rows[0]["Paid_Amt"].ToString().Trim()).getDouble();
                     double nKeep = nBudget - nUsed;
 
-                    // Only an exact zero remainder is refused here. A partly used budget passes,
-                    // and overspending is caught later by the balance check.
-                    if (nKeep == 0)
+                    // Only an exact zero remainder of a new request is refused here; an edit's own
+                    // amount is already inside Paid_Amt. A new request's balance is worked out
+                    // again from this fresh figure, so the balance check below counts what other
+                    // requests cut since the form was opened.
+                    if (cEditStt == "1")
+                    {
+                        txt_Income_Amt.Text = nKeep.ToString("N2");
+                        SumTotal();
+                    }
+                    if (nKeep == 0 && cEditStt == "1")
                     {
                         MessageBox.Show(this, "ยอดเงินคงเหลือไม่พอ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
@@ -595,9 +602,9 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                                 nChkPaidAmt = new Val(cData.Tables[0].Rows[0]["Paid_Amt"].ToString().Trim()).getDouble();
                             }
                         }
-                        // This compares doubles exactly, so the sums must reproduce the stored
-                        // value to the last bit.
-                        if (nChkPaidAmt != nVat)
+                        // Compared to the cent, since summed two-decimal amounts carry binary
+                        // rounding error.
+                        if (Math.Round(nChkPaidAmt, 2) != Math.Round(nVat, 2))
                         {
                             MessageBox.Show(this, "กรุณาตรวจสอบยอดเงินจ่ายครั้งนี้ เนื่องจากยอดไม่ตรงกับยอดเดิม!", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
@@ -1034,7 +1041,8 @@ and a.CutPaid_No ='" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and a.FA_Id='" +
         /// Cancels a request by marking its paid record and head with 'X' and returning the paid
         /// amount to the activity. It is refused when FinanceChk is "B" or Chk is "P". It proceeds
         /// only when FinanceChk, Chk and PlanChk are all blank. Any other combination does nothing
-        /// and shows no message. Rows[0] throws when no active paid record matches.
+        /// and shows no message. A request no longer found (cancelled elsewhere) is reported as not
+        /// deleted.
         /// </summary>
         private void bt_Delete_Click(object sender, EventArgs e)
         {
@@ -1042,8 +1050,12 @@ and a.CutPaid_No ='" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and a.FA_Id='" +
             wr_DBNAGA1.DB_MIS1_WS cDB = new wr_DBNAGA1.DB_MIS1_WS();
             wr_DBNAGA1.wr_GenSQLStatement cSQLx = new wr_DBNAGA1.wr_GenSQLStatement();
 
-            DataSet ds3 = cDB.SQLSelect("select FinanceChk, PlanChk, chk, CutPaid_No from mis.FA_ActivityPaid where chk not in('x','X') and CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "'  and FA_Id='"+SqlText(LogonDatas.cFAId)+"'");
-            if (ds3.Tables[0].Rows[0]["FinanceChk"].ToString().Trim() == "B")
+            DataSet ds3 = cDB.SQLSelect("select FinanceChk, PlanChk, chk, CutPaid_No, Cut_Amt from mis.FA_ActivityPaid where chk not in('x','X') and CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "'  and FA_Id='"+SqlText(LogonDatas.cFAId)+"'");
+            if (ds3.Tables.Count == 0 || ds3.Tables[0].Rows.Count == 0)
+            {
+                MessageBox.Show(this, "ลบข้อมูลไม่สำเร็จ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (ds3.Tables[0].Rows[0]["FinanceChk"].ToString().Trim() == "B")
             {
                 MessageBox.Show(this, "ยกเลิกเลขที่ตัดยอด " + ds3.Tables[0].Rows[0]["CutPaid_No"].ToString().Trim() + " ไม่ได้! เนื่องจากได้ทำงบหน้าในใบสำคัญเบิกเงินแล้ว", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -1060,7 +1072,9 @@ and a.CutPaid_No ='" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and a.FA_Id='" +
                 {
                     cSQLx.AddStatement("update mis.FA_ActivityPaid set chk = 'X' where CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
                     cSQLx.AddStatement("update mis.FA_buy2_head set CHK = 'X' where CutPaid_No = '" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and FA_Id='" + SqlText(LogonDatas.cFAId) + "' ");
-                    cSQLx.AddStatement("update mis.FA_Activity set Paid_Amt = Paid_Amt - " + new Val(txt_Paid_Amt.Text.Trim()).getDouble() + " where Act_Id = '" + SqlText(txt_Activity_Id.Text.Trim()) + "' and FA_Id='"+SqlText(LogonDatas.cFAId)+"'");
+                    // The stored amount is given back, not the total on screen, which an unsaved
+                    // edit may have changed.
+                    cSQLx.AddStatement("update mis.FA_Activity set Paid_Amt = Paid_Amt - " + new Val(ds3.Tables[0].Rows[0]["Cut_Amt"].ToString().Trim()).getDouble() + " where Act_Id = '" + SqlText(txt_Activity_Id.Text.Trim()) + "' and FA_Id='"+SqlText(LogonDatas.cFAId)+"'");
                     
                     // After confirmation the form closes whether the batch succeeded or failed.
                     if (cDB.SQLExecuteRun(cSQLx.Serialization()) > 0)

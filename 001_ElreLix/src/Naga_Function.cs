@@ -49,9 +49,8 @@ namespace ElreLix
             {
                 try
                 {
-                    StreamReader objReader = new StreamReader(@cFile);
-                    cReturn = objReader.ReadLine().Trim();
-                    objReader.Close();
+                    using (StreamReader objReader = new StreamReader(@cFile))
+                        cReturn = objReader.ReadLine().Trim();
                 }
                 catch {}
             }
@@ -62,11 +61,10 @@ namespace ElreLix
             string cReturn = cNo;
             try
             {
-                StreamWriter SWO = new StreamWriter(@cFile);
-                SWO.WriteLine(cNo);
-                SWO.Close();
+                using (StreamWriter SWO = new StreamWriter(@cFile))
+                    SWO.WriteLine(cNo);
             }
-            catch {}
+            catch { cReturn = ""; }
             return cReturn;
         }
         

@@ -34,8 +34,9 @@ namespace ElreLix
                         cText = cRText.Substring(nPoint);
                         break;
                     }
-                    // Middle chunks are trimmed, so spaces at their edges are dropped.
-                    cText = cRText.Substring(nPoint, nCount).Trim();
+                    // Middle chunks keep the spaces at their edges and their full length, so the
+                    // loop goes on until the last chunk.
+                    cText = cRText.Substring(nPoint, nCount);
                 }
                 // The final replacement removes the marker.
                 oWordReplace2.Replace(ref oOcject, cFText, cText);

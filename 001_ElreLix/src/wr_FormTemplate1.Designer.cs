@@ -31,6 +31,7 @@ namespace ElreLix
 
         public wr_FormTemplate1 (string cUser_Id, string cUser_Name, string cUser_Right, string cUser_Dep, string cUser_Type)
         {
+            InitializeComponent();
             cUserId = cUser_Id;
             cUserName = cUser_Name;
             cUserRight = cUser_Right;
@@ -46,6 +47,7 @@ namespace ElreLix
         public wr_FormTemplate1(string cUser_Id, string cUser_Name, string cUser_Right, string cUser_Dep, string cUser_Type,
                                 string cBudget_Year, string cBudget_Type, string cRound_No)
         {
+            InitializeComponent();
             cUserId = cUser_Id;
             cUserName = cUser_Name;
             cUserRight = cUser_Right;

@@ -328,12 +328,14 @@ namespace ElreLix
         /// <summary>
         /// Adds one account's full amounts to its parent's child totals, then repeats for that
         /// parent's parent. In this way a leaf's figures reach every ancestor. A parent number not
-        /// in the list ends the walk.
+        /// in the list ends the walk, and so does the tenth level, which also stops a chain that
+        /// loops back on itself.
         /// </summary>
         private void CalculateParentAccount(String AccParent, double[] aAmount1)
         {
             if (this.nMaxLoop < 10)
             {
+                this.nMaxLoop++;
                 double[] aBalance;
                 int i = this.aAccountNo.BinarySearch(AccParent);
                 if (i >= 0)
@@ -357,7 +359,6 @@ namespace ElreLix
                     }
 
                 }
-                this.nMaxLoop++;              
             }
         }
 
