@@ -161,7 +161,6 @@ namespace wr_DBNAGA1
                     try
                     {
                         byte[] bData = mEn.EncryptBinByte(cData, cKey);
-                        System.IO.FileInfo fw = new System.IO.FileInfo(cTmp_File);
                         using (System.IO.FileStream wFile = new System.IO.FileStream(cTmp_File, System.IO.FileMode.Create))
                             wFile.Write(bData, 0, bData.Length);
                     }
@@ -221,7 +220,6 @@ namespace wr_DBNAGA1
 
             wr_ArrayParameter AP = new wr_ArrayParameter(aStmt);
             string cAP = AP.Serialization();
-            AP = null;
 
             ArrayList aPara = new ArrayList();
             aPara.Add(cAP);
@@ -312,103 +310,97 @@ namespace wr_DBNAGA1
 
         public int SQLExecute(string cSmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
             aPara.Add(cSmt);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecute", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
 
         public int SQLExecute(ArrayList aStmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             wr_ArrayParameter AP = new wr_ArrayParameter(aStmt);
             string cAP = AP.Serialization();
-            AP = null;
             ArrayList aPara = new ArrayList();
             aPara.Add(cAP);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteSet", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
         public int SQLExecuteT(ArrayList aStmt, bool lChkOk)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             wr_ArrayParameter AP = new wr_ArrayParameter(aStmt);
             string cAP = AP.Serialization();
-            AP = null;
             ArrayList aPara = new ArrayList();
             aPara.Add(cAP);
             aPara.Add(lChkOk);
 
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteSetT", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
         public int SQLExecuteRun(string xStmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
             aPara.Add(xStmt);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteRun", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
         public int SQLExecuteRunT(string xStmt, bool lChkOk)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
@@ -416,17 +408,16 @@ namespace wr_DBNAGA1
             aPara.Add(lChkOk);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteRunT", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
 
@@ -648,10 +639,9 @@ namespace wr_DBNAGA1
             }
             else
             {
-                string cSmt = cStmt;
                 wr_WS1 mWS = new wr_WS1();
                 ArrayList aPara = new ArrayList();
-                aPara.Add(cSmt);
+                aPara.Add(cStmt);
                 string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLSelectSchema", aPara);
 
                 if (!mWS.CheckError(cData))
@@ -745,10 +735,9 @@ namespace wr_DBNAGA1
             }
             else
             {
-                string cSmt = xStmt;
                 wr_WS1 mWS = new wr_WS1();
                 ArrayList aPara = new ArrayList();
-                aPara.Add(cSmt);
+                aPara.Add(xStmt);
                 string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLSelectSchemaSet", aPara);
 
                 if (!mWS.CheckError(cData))
@@ -798,69 +787,66 @@ namespace wr_DBNAGA1
 
         public int SQLExecute(string cStmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
             aPara.Add(cStmt);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecute", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
         public int SQLExecuteSet(string xStmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
             aPara.Add(xStmt);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteSet", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
 
         }
 
         public int SQLExecuteRun(string xStmt)
         {
-            int SQLExecute_ret = default(int);
+            int nRet = 0;
 
             wr_WS1 mWS = new wr_WS1();
             ArrayList aPara = new ArrayList();
             aPara.Add(xStmt);
             string cData = mWS.Port10(this.cNamespace + "." + this.cClass, "", "SQLExecuteRun", aPara);
 
-            SQLExecute_ret = 0;
             try
             {
-                SQLExecute_ret = int.Parse(cData);
+                nRet = int.Parse(cData);
             }
             catch
             {
 
             }
 
-            return SQLExecute_ret;
+            return nRet;
         }
 
 
