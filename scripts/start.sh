@@ -6,7 +6,7 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 "$root/scripts/start-db.sh"
 "$root/scripts/start-server.sh"
-out="$root/001_ElreLix/bin/Debug/net48"
-[ -f "$out/ElreLix.exe" ] || dotnet build -nologo -v q "$root/001_ElreLix/ElreLix.csproj"
+out="$root/ElreLix/bin/Debug/net48"
+[ -f "$out/ElreLix.exe" ] || dotnet build -nologo -v q "$root/ElreLix/ElreLix.csproj"
 cd "$out"
 MONO_IOMAP=all exec mono ElreLix.exe
