@@ -228,10 +228,10 @@ namespace ElreLix
         {
             //Search
             string cKey = txt_key.Text.Trim().Replace("'", "''");
-            // aG is always empty in this method; it stays as a slot between the filter and the
+            // cExCond is always empty in this method; it stays as a slot between the filter and the
             // ORDER BY, so anything placed in it must begin with a space and a valid SQL condition
             // such as " and ...".
-            string aG = "";
+            string cExCond = "";
             DataSet dR = new DataSet();
             wr_DBNAGA1.DB_MIS1_WS o_sv = new wr_DBNAGA1.DB_MIS1_WS();
             if (cKey.Length > 0)
@@ -239,13 +239,13 @@ namespace ElreLix
                 dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where chk_item='1' and (Account_No='"
                     + cKey + "' or Account_Name like '%"
                     + cKey + "%' or SubAcc_Name like '%"
-                    + cKey + "%') " + aG + " order by Account_no,SubAcc_Id ");
+                    + cKey + "%') " + cExCond + " order by Account_no,SubAcc_Id ");
             }
             else
             {
                 // With cAccGId "5" this becomes account_no like '5%', so it lists every account
                 // starting with 5. A null cAccGId becomes '%' and lists every checked row.
-                dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where account_no like '" + (cAccGId ?? "").Replace("'", "''") + "%' and chk_item='1' " + aG + " order by Account_no,SubAcc_Id ");
+                dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where account_no like '" + (cAccGId ?? "").Replace("'", "''") + "%' and chk_item='1' " + cExCond + " order by Account_no,SubAcc_Id ");
             }
             string cItem = "";
             listItem.Items.Clear();
@@ -285,18 +285,18 @@ namespace ElreLix
         public void AutoLoad(string cHKey)
         {
             string cKey = cHKey.Replace("'", "''");
-            string aG = "";
+            string cExCond = "";
             DataSet dR = new DataSet();
             wr_DBNAGA1.DB_MIS1_WS o_sv = new wr_DBNAGA1.DB_MIS1_WS();
             if (cKey.Length > 0)
             {
                 dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where chk_item='1' and (Account_No='"
                     + cKey + "' or Account_Name like '%"
-                    + cKey + "%') " + aG + " order by Account_no,SubAcc_Id ");
+                    + cKey + "%') " + cExCond + " order by Account_no,SubAcc_Id ");
             }
             else
             {
-                dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where account_no like '" + (cAccGId ?? "").Replace("'", "''") + "%' and chk_item='1' " + aG + " order by Account_no,SubAcc_Id ");
+                dR = o_sv.SQLSelect("select * from mis.v_FA_SubAccountChart where account_no like '" + (cAccGId ?? "").Replace("'", "''") + "%' and chk_item='1' " + cExCond + " order by Account_no,SubAcc_Id ");
             }
             string cItem = "";
             listItem.Items.Clear();

@@ -177,9 +177,7 @@ namespace ElreLix
                         nRow = ds.Tables[0].Rows.Count - 15;
                     xExcel.InsertRows("A5", "J5", nRow);
                     int no_Row;
-                    String cNoBook;
                     no_Row = 4;
-                    cNoBook = "";
                     xExcel.Cells(2, 1, "ประจำวันที่ " + txt_date1.Text + " ถึงวันที่ " + txt_date2.Text);
                     String GLBook_No_X = "xxxxxxxxxx";
                     for (i = 0; i < ds.Tables[0].Rows.Count; i++)

@@ -301,10 +301,10 @@ namespace ElreLix
             // starts with a one-character code followed by ", ", which the print handlers cut off
             // with Substring.
             wr_ACBookType AccBookType = new wr_ACBookType();
-            string[] str = AccBookType.GBNameAll("");
-            for (int iRow = 0; iRow < str.Length; iRow++)
+            string[] aBGName = AccBookType.GBNameAll("");
+            for (int iRow = 0; iRow < aBGName.Length; iRow++)
             {
-                ckb_bg_type.Items.Add(str[iRow]);
+                ckb_bg_type.Items.Add(aBGName[iRow]);
             }
 
             wr_DBNAGA1.DB_MIS1_WS wsData1 = new wr_DBNAGA1.DB_MIS1_WS();
@@ -342,25 +342,25 @@ namespace ElreLix
 
         private void findDate1_Click(object sender, System.EventArgs e)
         {
-            wr_Calendar thsfrm1 = new wr_Calendar();
-            thsfrm1.ShowDialog(this);
-            string s = thsfrm1.getThaiDate();
+            wr_Calendar oCalendar = new wr_Calendar();
+            oCalendar.ShowDialog(this);
+            string cDate = oCalendar.getThaiDate();
             // Only a 10-character result is copied into the box. If the dialog is closed without a
             // full date, the current text is kept.
-            if (s.Trim().Length == 10)
+            if (cDate.Trim().Length == 10)
             {
-                txt_date1.Text = s;
+                txt_date1.Text = cDate;
             }
         }
 
         private void findDate2_Click(object sender, System.EventArgs e)
         {
-            wr_Calendar thsfrm1 = new wr_Calendar();
-            thsfrm1.ShowDialog(this);
-            string s = thsfrm1.getThaiDate();
-            if (s.Trim().Length == 10)
+            wr_Calendar oCalendar = new wr_Calendar();
+            oCalendar.ShowDialog(this);
+            string cDate = oCalendar.getThaiDate();
+            if (cDate.Trim().Length == 10)
             {
-                txt_date2.Text = s;
+                txt_date2.Text = cDate;
             }
         }
 
@@ -391,7 +391,7 @@ namespace ElreLix
             cDate2 = cDate2.Substring(6, 4) + cDate2.Substring(3, 2) + cDate2.Substring(0, 2);
             if (!isDigits(cDate1) || !isDigits(cDate2)) return;
             string cBG_Type = "";
-            string cExTrim1 = "";
+            string cExCond = "";
             if (ckb_bg_type.CheckedItems.Count > 0)
             {
                 cBG_Type = "'" + ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1) + "'";
@@ -411,25 +411,25 @@ namespace ElreLix
                     cBG_Type = cBG_Type + ",'" + ckb_bg_type.Items[iRow].ToString().Substring(0, 1) + "'";
                 }
             }
-            // cExTrim1 stays empty when no department or fund is ticked, so no department or fund
+            // cExCond stays empty when no department or fund is ticked, so no department or fund
             // filter applies. Department and fund conditions are joined with AND.
             if (ckb_dep_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
+                cExCond = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
                 for (int iRow = 1; iRow < ckb_dep_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
+                    cExCond = cExCond + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
             if (ckb_fund_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = cExTrim1 + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
+                cExCond = cExCond + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
                 for (int iRow = 1; iRow < ckb_fund_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
+                    cExCond = cExCond + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
 
             bool bFound = false;
@@ -455,7 +455,7 @@ namespace ElreLix
             // Filters come straight from the first characters of the list items, so items must
             // keep the "code, name" layout. Budget codes are one character, departments five and
             // funds two. If a code length changes, the Substring lengths here must change with it.
-            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X')  ";
+            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X')  ";
             cSql = cSql + "     group by a.Account_No, a.SubAcc_Id  ";
             cSql = cSql + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
             cSql = cSql + ") a left join  ";
@@ -465,7 +465,7 @@ namespace ElreLix
             cSql = cSql + "  SUM(a.DR_Amount) AS INC_DR_Amount,";
             cSql = cSql + "  SUM(a.CR_Amount) AS INC_CR_Amount ";
             cSql = cSql + "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             // The opening balance sums every posting from a fixed lower bound up to the day before
             // cDate1, using a strict "<". The period totals below use ">= cDate1" and "<= cDate2".
             // Together the two ranges never count a posting twice and never skip the start day.
@@ -483,7 +483,7 @@ namespace ElreLix
             cSql = cSql + "SUM(a.DR_Amount) AS DR_Amount,";
             cSql = cSql + "SUM(a.CR_Amount) AS CR_Amount ";
             cSql = cSql + "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             cSql = cSql + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + cDate1 + "' and ";
             cSql = cSql + "      (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + cDate2 + "') ";
             cSql = cSql + "GROUP BY a.Account_No, a.SubAcc_Id ";
@@ -542,7 +542,6 @@ namespace ElreLix
                         }
 
                         int iStartRow = 5;
-                        string cThMonth = "";
                         string ExTitle = "(รวมทุกงบ)";
                         // The title lists the chosen budget names only for a partial selection.
                         // Ticking none or all keeps the all-budgets text. Substring(3) drops the
@@ -616,7 +615,7 @@ namespace ElreLix
             cEndDate = cEndDate.Substring(3, 2) + "/" + cEndDate.Substring(0, 2) + "/" + (new Val().getInt(cEndDate.Substring(6, 4)) - 543).ToString("0000");
             if (!isDigits(cDate1) || !isDigits(cDate2)) return;
             string cBG_Type = "";
-            string cExTrim1 = "";
+            string cExCond = "";
             if (ckb_bg_type.CheckedItems.Count > 0)
             {
                 cBG_Type = "'" + ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1) + "'";
@@ -635,21 +634,21 @@ namespace ElreLix
             }
             if (ckb_dep_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
+                cExCond = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
                 for (int iRow = 1; iRow < ckb_dep_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
+                    cExCond = cExCond + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
             if (ckb_fund_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = cExTrim1 + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
+                cExCond = cExCond + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
                 for (int iRow = 1; iRow < ckb_fund_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
+                    cExCond = cExCond + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
 
             bool bFound = false;
@@ -671,7 +670,7 @@ namespace ElreLix
             cSql = cSql + " ( ";
             cSql = cSql + " SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count ";
             cSql = cSql + "     FROM   mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No   = b.GLBook_No  ";
-            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X')  ";
+            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X')  ";
             cSql = cSql + "     group by a.Account_No, a.SubAcc_Id  ";
             cSql = cSql + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
             cSql = cSql + ") a left join  ";
@@ -681,7 +680,7 @@ namespace ElreLix
             cSql = cSql + "  SUM(a.DR_Amount) AS INC_DR_Amount,";
             cSql = cSql + "  SUM(a.CR_Amount) AS INC_CR_Amount ";
             cSql = cSql + "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             cSql = cSql + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' ";
             cSql = cSql + "      and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + cDate1 + "') ";
 
@@ -694,7 +693,7 @@ namespace ElreLix
             cSql = cSql + "SUM(a.DR_Amount) AS DR_Amount,";
             cSql = cSql + "SUM(a.CR_Amount) AS CR_Amount ";
             cSql = cSql + "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             cSql = cSql + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + cDate1 + "' and ";
             cSql = cSql + "      (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + cDate2 + "') ";
             cSql = cSql + "GROUP BY a.Account_No, a.SubAcc_Id ";
@@ -819,8 +818,8 @@ namespace ElreLix
             // 5 are dropped.
             if (!isDigits(cDate1) || !isDigits(cDate2) || !isDigits(cAppDate1) || !isDigits(cAppDate2)) return;
             string cBG_Type = "";
-            string cExTrim1 = "";
-            string cExTrim2 = "";
+            string cExCond = "";
+            string cCloseYearCond = "";
             if (ckb_bg_type.CheckedItems.Count > 0)
             {
                 cBG_Type = "'" + ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1) + "'";
@@ -839,28 +838,28 @@ namespace ElreLix
             }
             if (ckb_dep_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
+                cExCond = " and a.Dep_Id in ('" + ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5) + "'";
                 for (int iRow = 1; iRow < ckb_dep_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
+                    cExCond = cExCond + ",'" + ckb_dep_id.CheckedItems[iRow].ToString().Substring(0, 5) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
             if (ckb_fund_id.CheckedItems.Count > 0)
             {
-                cExTrim1 = cExTrim1 + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
+                cExCond = cExCond + " and a.Fund_Id in ('" + ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2) + "'";
                 for (int iRow = 1; iRow < ckb_fund_id.CheckedItems.Count; iRow++)
                 {
-                    cExTrim1 = cExTrim1 + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
+                    cExCond = cExCond + ",'" + ckb_fund_id.CheckedItems[iRow].ToString().Substring(0, 2) + "'";
                 }
-                cExTrim1 = cExTrim1 + ") ";
+                cExCond = cExCond + ") ";
             }
 
-            // PostType_Id '2' rows are left out only from the period sums (cExTrim2 on lines 818
-            // and 857). Opening balances always include them.
+            // PostType_Id '2' rows are left out only from the period sums (cCloseYearCond in the two
+            // WHERE clauses below). Opening balances always include them.
             if (chk_close_year.Checked)
             { // รายงาน ไม่รวม รายการปิดบัญชีสิ้นปี
-                cExTrim2 = " and b.PostType_Id<>'2' ";
+                cCloseYearCond = " and b.PostType_Id<>'2' ";
             }
 
             bool bFound = false;
@@ -873,7 +872,7 @@ namespace ElreLix
             cSql = cSql + " ( ";
             cSql = cSql + " SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count ";
             cSql = cSql + "     FROM   mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No   = b.GLBook_No  ";
-            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X')  ";
+            cSql = cSql + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X')  ";
             cSql = cSql + "     group by a.Account_No, a.SubAcc_Id  ";
             cSql = cSql + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
             cSql = cSql + ") a left join  ";
@@ -883,7 +882,7 @@ namespace ElreLix
             cSql = cSql + "  SUM(a.DR_Amount) AS INC_DR_Amount,";
             cSql = cSql + "  SUM(a.CR_Amount) AS INC_CR_Amount ";
             cSql = cSql + "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             cSql = cSql + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' ";
             cSql = cSql + "      and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + cDate1 + "') ";
 
@@ -896,7 +895,7 @@ namespace ElreLix
             cSql = cSql + "SUM(a.DR_Amount) AS DR_Amount,";
             cSql = cSql + "SUM(a.CR_Amount) AS CR_Amount ";
             cSql = cSql + "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + cExTrim2 + " and b.Chk not in ('x','X') ";
+            cSql = cSql + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + cCloseYearCond + " and b.Chk not in ('x','X') ";
             cSql = cSql + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + cDate1 + "' and ";
             cSql = cSql + "      (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + cDate2 + "') ";
             cSql = cSql + "GROUP BY a.Account_No, a.SubAcc_Id ";
@@ -912,7 +911,7 @@ namespace ElreLix
             cSql2 = cSql2 + " ( ";
             cSql2 = cSql2 + " SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count ";
             cSql2 = cSql2 + "     FROM   mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No   = b.GLBook_No  ";
-            cSql2 = cSql2 + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X')  ";
+            cSql2 = cSql2 + "     WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X')  ";
             cSql2 = cSql2 + "     group by a.Account_No, a.SubAcc_Id  ";
             cSql2 = cSql2 + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
             cSql2 = cSql2 + ") a left join  ";
@@ -922,7 +921,7 @@ namespace ElreLix
             cSql2 = cSql2 + "  SUM(a.DR_Amount) AS INC_DR_Amount,";
             cSql2 = cSql2 + "  SUM(a.CR_Amount) AS INC_CR_Amount ";
             cSql2 = cSql2 + "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql2 = cSql2 + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + " and b.Chk not in ('x','X') ";
+            cSql2 = cSql2 + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') ";
             cSql2 = cSql2 + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' ";
             cSql2 = cSql2 + "      and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + cAppDate1 + "') ";
 
@@ -935,7 +934,7 @@ namespace ElreLix
             cSql2 = cSql2 + "SUM(a.DR_Amount) AS DR_Amount,";
             cSql2 = cSql2 + "SUM(a.CR_Amount) AS CR_Amount ";
             cSql2 = cSql2 + "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            cSql2 = cSql2 + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExTrim1 + cExTrim2 + " and b.Chk not in ('x','X') ";
+            cSql2 = cSql2 + "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + cCloseYearCond + " and b.Chk not in ('x','X') ";
             cSql2 = cSql2 + "      and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + cAppDate1 + "' and ";
             cSql2 = cSql2 + "      (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + cAppDate2 + "') ";
             cSql2 = cSql2 + "GROUP BY a.Account_No, a.SubAcc_Id ";
@@ -989,7 +988,6 @@ namespace ElreLix
                         }
 
                         int iStartRow = 5;
-                        string cThMonth = "";
                         RSheet1.Cells[2, 1] = "ประจำวันที่ " + txt_date1.Text + " ถึงวันที่ " + txt_date2.Text;
                         // Column M of rows 2-4 holds the round number and the long start and end
                         // dates for the current-year sheet. Both sheets take the round from
@@ -1056,7 +1054,6 @@ namespace ElreLix
                         }
 
                         iStartRow = 5;
-                        cThMonth = "";
                         // The prior-year sheet shows the shifted dd/mm/yyyy text. Its data comes
                         // from cAppDate1 and cAppDate2, which cover the same range one year
                         // earlier.

@@ -30,17 +30,17 @@ namespace ElreLix
             ckb_dep_id.Items.Clear();
             ckb_fund_id.Items.Clear();
 
-            string[] sgb = new wr_ACBookType().GBNameAll("");
-            for (int i = 0; i < sgb.Length; i++)
+            string[] aBGName = new wr_ACBookType().GBNameAll("");
+            for (int i = 0; i < aBGName.Length; i++)
             {
-                ckb_bg_type.Items.Add(sgb[i]);
+                ckb_bg_type.Items.Add(aBGName[i]);
             }
 
-            DB_MIS1_WS w01 = new DB_MIS1_WS();
+            DB_MIS1_WS mis_ws = new DB_MIS1_WS();
             DataSet ds;
 
             // The pattern '__000' keeps only department ids whose last three characters are 000.
-            ds = w01.SQLSelect("select * from mis.Department where dep_id like '__000' order by dep_id ");
+            ds = mis_ws.SQLSelect("select * from mis.Department where dep_id like '__000' order by dep_id ");
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -54,7 +54,7 @@ namespace ElreLix
                 }
             }
 
-            ds = w01.SQLSelect("select * from mis.Fund order by Fund_id ");
+            ds = mis_ws.SQLSelect("select * from mis.Fund order by Fund_id ");
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -106,40 +106,40 @@ namespace ElreLix
                 sdate1 = sdate1.Substring(6, 4) + sdate1.Substring(3, 2) + sdate1.Substring(0, 2);
                 sdate2 = sdate2.Substring(6, 4) + sdate2.Substring(3, 2) + sdate2.Substring(0, 2);
 
-                string condition01 = "";
-                string condition02 = "";
+                string cBG_Type = "";
+                string cExCond = "";
 
                 #region +++ สร้าง query +++
                 if (ckb_bg_type.CheckedItems.Count > 0)
                 {
                     // Each budget type item starts with a one-character code, so "A, ..." becomes
                     // 'A'.
-                    condition01 = "'" + SqlText(ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1)) + "'";
+                    cBG_Type = "'" + SqlText(ckb_bg_type.CheckedItems[0].ToString().Substring(0, 1)) + "'";
                     for (int i = 1; i < ckb_bg_type.CheckedItems.Count; i++)
                     {
-                        condition01 = condition01 + ",'" + SqlText(ckb_bg_type.CheckedItems[i].ToString().Substring(0, 1)) + "'";
+                        cBG_Type = cBG_Type + ",'" + SqlText(ckb_bg_type.CheckedItems[i].ToString().Substring(0, 1)) + "'";
                     }
                 }
                 else
                 {
                     // When nothing is checked, every listed budget type is used. This needs at
                     // least one item in the list, since Items[0] is read.
-                    condition01 = "'" + SqlText(ckb_bg_type.Items[0].ToString().Substring(0, 1)) + "'";
+                    cBG_Type = "'" + SqlText(ckb_bg_type.Items[0].ToString().Substring(0, 1)) + "'";
                     for (int i = 1; i < ckb_bg_type.Items.Count; i++)
                     {
-                        condition01 = condition01 + ",'" + SqlText(ckb_bg_type.Items[i].ToString().Substring(0, 1)) + "'";
+                        cBG_Type = cBG_Type + ",'" + SqlText(ckb_bg_type.Items[i].ToString().Substring(0, 1)) + "'";
                     }
                 }
                 if (ckb_dep_id.CheckedItems.Count > 0)
                 {
                     // A department filter is added only when departments are checked. The id is
                     // the first 5 characters of the item text.
-                    condition02 = " and a.Dep_Id in ('"+ SqlText(ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5)) + "'";
+                    cExCond = " and a.Dep_Id in ('"+ SqlText(ckb_dep_id.CheckedItems[0].ToString().Substring(0, 5)) + "'";
                     for (int i = 1; i < ckb_dep_id.CheckedItems.Count; i++)
                     {
-                        condition02 = condition02 + ",'" + SqlText(ckb_dep_id.CheckedItems[i].ToString().Substring(0, 5)) + "'";
+                        cExCond = cExCond + ",'" + SqlText(ckb_dep_id.CheckedItems[i].ToString().Substring(0, 5)) + "'";
                     }
-                    condition02 = condition02 + ") ";
+                    cExCond = cExCond + ") ";
                 }
 
 
@@ -147,16 +147,16 @@ namespace ElreLix
                 {
                     // A fund filter is added only when funds are checked. The id is the first 2
                     // characters of the item text.
-                    condition02 = condition02 + " and a.Fund_Id in ('"+ SqlText(ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2)) + "'";
+                    cExCond = cExCond + " and a.Fund_Id in ('"+ SqlText(ckb_fund_id.CheckedItems[0].ToString().Substring(0, 2)) + "'";
                     for (int i = 1; i < ckb_fund_id.CheckedItems.Count; i++)
                     {
-                        condition02 = condition02 + ",'" + SqlText(ckb_fund_id.CheckedItems[i].ToString().Substring(0, 2)) + "'";
+                        cExCond = cExCond + ",'" + SqlText(ckb_fund_id.CheckedItems[i].ToString().Substring(0, 2)) + "'";
                     }
-                    condition02 = condition02 + ") ";
+                    cExCond = cExCond + ") ";
                 }
 
                 bool blnRec = false;
-                DB_MIS1_WS ws01 = new DB_MIS1_WS();
+                DB_MIS1_WS mis_ws = new DB_MIS1_WS();
                 string strSQL = "";
 
                 // The query nests three joins, all keyed on Account_No plus SubAcc_Id. The
@@ -178,7 +178,7 @@ namespace ElreLix
                 strSQL = strSQL + "SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count FROM mis.GL_Book1_Item a " +
                     "Left Join mis.GL_Book1_Head b " +
                     "ON a.GLBook_No   = b.GLBook_No  " +
-                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X')  " +
+                    "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X')  " +
                     "group by a.Account_No, a.SubAcc_Id  ";
                 strSQL = strSQL + "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
                 strSQL = strSQL + ") a left join " +
@@ -192,7 +192,7 @@ namespace ElreLix
                     "Left Join " +
                     "mis.GL_Book1_Head b " +
                     "ON a.GLBook_No = b.GLBook_No " +
-                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + SqlText(sdate1) + "') " +
+                    "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + SqlText(sdate1) + "') " +
                     "GROUP BY a.Account_No, " +
                     "a.SubAcc_Id  ";
                 strSQL = strSQL + ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
@@ -208,7 +208,7 @@ namespace ElreLix
                     "Left Join " +
                     "mis.GL_Book1_Head b " +
                     "ON a.GLBook_No = b.GLBook_No " +
-                    "WHERE a.BudgetType_Id in (" + condition01 + ") " + condition02 + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + SqlText(sdate1) + "' and (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + SqlText(sdate2) + "') " +
+                    "WHERE a.BudgetType_Id in (" + cBG_Type + ") " + cExCond + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + SqlText(sdate1) + "' and (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + SqlText(sdate2) + "') " +
                     "GROUP BY a.Account_No, " +
                     "a.SubAcc_Id ";
                 strSQL = strSQL + ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
@@ -216,7 +216,7 @@ namespace ElreLix
                 strSQL = strSQL + " ORDER BY a.Account_No, a.SubAcc_Id ";
                 #endregion
 
-                DataSet ds = ws01.SQLSelect(strSQL);
+                DataSet ds = mis_ws.SQLSelect(strSQL);
 
                 // The report is built only when the query returns at least one row. Otherwise a
                 // "no data" message is shown.
@@ -230,30 +230,30 @@ namespace ElreLix
 
                 if (blnRec == true)
                 {
-                    ArrayList paList01 = new ArrayList();
-                    ArrayList paList02 = new ArrayList();
-                    string[] pr02;
+                    ArrayList aRevenue = new ArrayList();
+                    ArrayList aExpense = new ArrayList();
+                    string[] aLine;
                     double cur_amt = 0.00;
 
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     { 
-                        string str01 = "";
+                        string cSubAccText = "";
                         if (ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim().Length > 0)
                         {
-                            str01 = ", " + ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim() + ", " + ds.Tables[0].Rows[i]["SubAcc_Name"].ToString().Trim();      
+                            cSubAccText = ", " + ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim() + ", " + ds.Tables[0].Rows[i]["SubAcc_Name"].ToString().Trim();      
                         }
                         if (ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim().Length > 0)
                         {
-                            str01 = " (" + ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim() + ")";
+                            cSubAccText = " (" + ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim() + ")";
                         }
 
                         // Only accounts starting with "4" (first column) or "5" (second column)
                         // reach the sheet. Rows with any other prefix are dropped.
                         if (ds.Tables[0].Rows[i]["Account_No"].ToString().Trim().Substring(0, 1) == "4")
                         {
-                            pr02 = new string[3];
-                            pr02[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
-                            pr02[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + str01;
+                            aLine = new string[3];
+                            aLine[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
+                            aLine[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + cSubAccText;
                             // Net balance is the opening DR minus CR, plus the period DR minus CR.
                             // For example, an opening of 100 DR and 30 CR with a period of 50 DR
                             // and 20 CR gives 100.00.
@@ -261,22 +261,22 @@ namespace ElreLix
                             cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["INC_CR_Amount"].ToString().Trim());
                             cur_amt = cur_amt + double.Parse(ds.Tables[0].Rows[i]["DR_Amount"].ToString());
                             cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["CR_Amount"].ToString());
-                            pr02[2] = cur_amt.ToString("0.00").Trim();
+                            aLine[2] = cur_amt.ToString("0.00").Trim();
 
-                            paList01.Add(pr02);
+                            aRevenue.Add(aLine);
                         }
                         else if (ds.Tables[0].Rows[i]["Account_No"].ToString().Trim().Substring(0, 1) == "5")
                         {
-                            pr02 = new string[3];
-                            pr02[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
-                            pr02[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + str01;
+                            aLine = new string[3];
+                            aLine[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
+                            aLine[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + cSubAccText;
                             cur_amt = double.Parse(ds.Tables[0].Rows[i]["INC_DR_Amount"].ToString().Trim());
                             cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["INC_CR_Amount"].ToString().Trim());
                             cur_amt = cur_amt + double.Parse(ds.Tables[0].Rows[i]["DR_Amount"].ToString());
                             cur_amt = cur_amt - double.Parse(ds.Tables[0].Rows[i]["CR_Amount"].ToString());
-                            pr02[2] = cur_amt.ToString("0.00").Trim();
+                            aLine[2] = cur_amt.ToString("0.00").Trim();
 
-                            paList02.Add(pr02);
+                            aExpense.Add(aLine);
                         }
                     }
 
@@ -303,17 +303,17 @@ namespace ElreLix
 
                     try
                     {
-                        Excel.Workbook pp = oExcel.Workbooks.Open(sNewFileName, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
+                        Excel.Workbook oWorkbook = oExcel.Workbooks.Open(sNewFileName, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing, oMissing);
 
-                        Excel.Worksheet sh = (Excel.Worksheet)pp.Sheets["Sheet1"];
+                        Excel.Worksheet oSheet = (Excel.Worksheet)oWorkbook.Sheets["Sheet1"];
 
                         try
                         {
-                            Excel.Range dg, dg2;
+                            Excel.Range oRange, oRows;
                             // The template holds 10 data rows. Extra rows are inserted for the
                             // longer of the two lists, so 14 revenue rows and 6 expense rows
                             // insert 4 rows.
-                            int max_Row = Math.Max(paList01.Count, paList02.Count);
+                            int max_Row = Math.Max(aRevenue.Count, aExpense.Count);
                             int nRowIns = 0;
                             if (max_Row > 10)
                             {
@@ -321,11 +321,11 @@ namespace ElreLix
                             }
                             // Rows go in at row 6, inside the data area, so that whatever sits
                             // below the data is pushed down rather than overwritten.
-                            dg = sh.Range["A6", "J6"];
-                            dg2 = dg.EntireRow;
+                            oRange = oSheet.Range["A6", "J6"];
+                            oRows = oRange.EntireRow;
                             for (int V = 0; V < nRowIns; V++)
                             {
-                                dg2.Insert(Excel.XlInsertShiftDirection.xlShiftDown, oMissing);
+                                oRows.Insert(Excel.XlInsertShiftDirection.xlShiftDown, oMissing);
                             }
 
 
@@ -354,35 +354,35 @@ namespace ElreLix
                                 }
                                 strBGType = "(" + strBGType + ")";
                             }
-                            sh.Cells[2, 1] = "ประจำวันที่ " + txt_date1.Text + " ถึงวันที่ " + txt_date2.Text + "  " + strBGType;
+                            oSheet.Cells[2, 1] = "ประจำวันที่ " + txt_date1.Text + " ถึงวันที่ " + txt_date2.Text + "  " + strBGType;
 
-                            int i_exc;
+                            int nSheetRow;
                             // Both lists start at row 5 and fill their own columns independently.
                             // A revenue line and an expense line on the same row are unrelated.
-                            i_exc = 5;
-                            for (int X = 0; X < paList01.Count; X++)
+                            nSheetRow = 5;
+                            for (int X = 0; X < aRevenue.Count; X++)
                             {
-                                pr02 = (string[])paList01[X];
+                                aLine = (string[])aRevenue[X];
 
-                                sh.Cells[i_exc, 1] = pr02[0];
-                                sh.Cells[i_exc, 2] = pr02[1];
+                                oSheet.Cells[nSheetRow, 1] = aLine[0];
+                                oSheet.Cells[nSheetRow, 2] = aLine[1];
                                 // Revenue is written as an abs() formula, so a negative net such
                                 // as -1500.00 shows as 1500. Expense amounts in column 6 keep
                                 // their sign.
-                                sh.Cells[i_exc, 3] = "=abs(" + pr02[2] + ")";
+                                oSheet.Cells[nSheetRow, 3] = "=abs(" + aLine[2] + ")";
 
-                                i_exc = i_exc + 1;
+                                nSheetRow = nSheetRow + 1;
                             }
-                            i_exc = 5;
-                            for (int X = 0; X < paList02.Count; X++)
+                            nSheetRow = 5;
+                            for (int X = 0; X < aExpense.Count; X++)
                             {
-                                pr02 = (string[])paList02[X];
+                                aLine = (string[])aExpense[X];
 
-                                sh.Cells[i_exc, 4] = pr02[0];
-                                sh.Cells[i_exc, 5] = pr02[1];
-                                sh.Cells[i_exc, 6] = pr02[2];
+                                oSheet.Cells[nSheetRow, 4] = aLine[0];
+                                oSheet.Cells[nSheetRow, 5] = aLine[1];
+                                oSheet.Cells[nSheetRow, 6] = aLine[2];
 
-                                i_exc = i_exc + 1;
+                                nSheetRow = nSheetRow + 1;
                             }
 
 

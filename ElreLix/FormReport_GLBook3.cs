@@ -33,12 +33,12 @@ namespace ElreLix
                 ckb_bg_type.Items.Add(sBudgetType_Name[i]);
             }
 
-            wr_DBNAGA1.DB_MIS1_WS DBSQL2008 = new wr_DBNAGA1.DB_MIS1_WS();
+            wr_DBNAGA1.DB_MIS1_WS mis_ws = new wr_DBNAGA1.DB_MIS1_WS();
             DataSet ds;
 
             // The '__000' pattern keeps only five-character ids ending in 000, so just top-level
             // departments are offered.
-            ds = DBSQL2008.SQLSelect("select * from mis.Department where dep_id like '__000' order by dep_id ");
+            ds = mis_ws.SQLSelect("select * from mis.Department where dep_id like '__000' order by dep_id ");
             if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -47,7 +47,7 @@ namespace ElreLix
                 }
             }
 
-            ds = DBSQL2008.SQLSelect("select * from mis.Fund order by Fund_id ");
+            ds = mis_ws.SQLSelect("select * from mis.Fund order by Fund_id ");
             if ((ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
             {
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -99,7 +99,7 @@ namespace ElreLix
             sDate1 = SqlText(sDate1);
             sDate2 = SqlText(sDate2);
 
-            string BudgetType, strWhere, sWhereStm;
+            string BudgetType, strWhere, sSql;
             BudgetType = "";
             strWhere = "";
             // With no budget type checked, every listed type is used; the first character of each
@@ -144,40 +144,40 @@ namespace ElreLix
             }
 
             bool CheckRecord = false;
-            wr_DBNAGA1.DB_MIS1_WS DBSQL2008 = new wr_DBNAGA1.DB_MIS1_WS();
+            wr_DBNAGA1.DB_MIS1_WS mis_ws = new wr_DBNAGA1.DB_MIS1_WS();
             // The outer query lists every account and sub-account with at least one non-voided
             // entry for the chosen filters, whatever its date, and left-joins the opening and
             // period sums onto it; accounts with no movement in either range still appear with
             // zero amounts.
-            sWhereStm = "select a.*,isnull(b.DR_Amount,0.00) as DR_Amount, isnull(b.CR_Amount,0.00) as CR_Amount, (isnull(b.DR_Amount,0.00)-isnull(b.CR_Amount,0.00)) as BL_Amount from ";
-            sWhereStm += "( ";
-            sWhereStm += "select a.*,isnull(b.INC_DR_Amount,0.00) as INC_DR_Amount, isnull(b.INC_CR_Amount,0.00) as INC_CR_Amount, (isnull(b.INC_DR_Amount,0.00)-isnull(b.INC_CR_Amount,0.00)) as INC_BL_Amount from  ";
-            sWhereStm += "( ";
-            sWhereStm += "select a.Account_No,b.Account_name,a.SubAcc_Id,b.SubAcc_Name,b.Refer_No from  ";
-            sWhereStm += "( ";
-            sWhereStm += "SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count ";
-            sWhereStm += "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No   = b.GLBook_No ";
-            sWhereStm += " WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') ";
-            sWhereStm += " group by a.Account_No, a.SubAcc_Id  ";
-            sWhereStm += "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
-            sWhereStm += ") a left join  ";
-            sWhereStm += "( ";
-            sWhereStm += "SELECT a.Account_No, a.SubAcc_Id, SUM(a.DR_Amount) AS INC_DR_Amount,SUM(a.CR_Amount) AS INC_CR_Amount ";
-            sWhereStm += "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
+            sSql = "select a.*,isnull(b.DR_Amount,0.00) as DR_Amount, isnull(b.CR_Amount,0.00) as CR_Amount, (isnull(b.DR_Amount,0.00)-isnull(b.CR_Amount,0.00)) as BL_Amount from ";
+            sSql += "( ";
+            sSql += "select a.*,isnull(b.INC_DR_Amount,0.00) as INC_DR_Amount, isnull(b.INC_CR_Amount,0.00) as INC_CR_Amount, (isnull(b.INC_DR_Amount,0.00)-isnull(b.INC_CR_Amount,0.00)) as INC_BL_Amount from  ";
+            sSql += "( ";
+            sSql += "select a.Account_No,b.Account_name,a.SubAcc_Id,b.SubAcc_Name,b.Refer_No from  ";
+            sSql += "( ";
+            sSql += "SELECT a.Account_No, a.SubAcc_Id, count(*) as items_count ";
+            sSql += "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No   = b.GLBook_No ";
+            sSql += " WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') ";
+            sSql += " group by a.Account_No, a.SubAcc_Id  ";
+            sSql += "  ) a left join mis.v_FA_SubAccountChart b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id  ";
+            sSql += ") a left join  ";
+            sSql += "( ";
+            sSql += "SELECT a.Account_No, a.SubAcc_Id, SUM(a.DR_Amount) AS INC_DR_Amount,SUM(a.CR_Amount) AS INC_CR_Amount ";
+            sSql += "FROM    mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
             // Opening balance: sums entries dated from the fixed start '25551001' up to but not
             // including sDate1. The period sum below starts at sDate1, so each entry is counted in
             // exactly one of the two.
-            sWhereStm += "WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + sDate1 + "') ";
-            sWhereStm += "GROUP BY a.Account_No, a.SubAcc_Id  ";
-            sWhereStm += ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
-            sWhereStm += ") a left join  ";
-            sWhereStm += "( ";
-            sWhereStm += "SELECT a.Account_No, a.SubAcc_Id, SUM(a.DR_Amount) AS DR_Amount,SUM(a.CR_Amount) AS CR_Amount ";
-            sWhereStm += "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
-            sWhereStm += "WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + sDate1 + "' and (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + sDate2 + "') GROUP BY a.Account_No, a.SubAcc_Id ";
-            sWhereStm += ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
-            sWhereStm += " ORDER BY a.Account_No, a.SubAcc_Id ";
-            DataSet ds = DBSQL2008.SQLSelect(sWhereStm);
+            sSql += "WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='25551001' and (substring   (b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<'" + sDate1 + "') ";
+            sSql += "GROUP BY a.Account_No, a.SubAcc_Id  ";
+            sSql += ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
+            sSql += ") a left join  ";
+            sSql += "( ";
+            sSql += "SELECT a.Account_No, a.SubAcc_Id, SUM(a.DR_Amount) AS DR_Amount,SUM(a.CR_Amount) AS CR_Amount ";
+            sSql += "FROM mis.GL_Book1_Item a Left Join mis.GL_Book1_Head b ON a.GLBook_No = b.GLBook_No ";
+            sSql += "WHERE a.BudgetType_Id in (" + BudgetType + ") " + strWhere + " and b.Chk not in ('x','X') and ((substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))>='" + sDate1 + "' and (substring(b.GLBook_Date,7,4)+substring(b.GLBook_Date,4,2)+substring(b.GLBook_Date,1,2))<='" + sDate2 + "') GROUP BY a.Account_No, a.SubAcc_Id ";
+            sSql += ") b on a.Account_No=b.Account_No and a.SubAcc_Id=b.SubAcc_Id ";
+            sSql += " ORDER BY a.Account_No, a.SubAcc_Id ";
+            DataSet ds = mis_ws.SQLSelect(sSql);
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -191,21 +191,21 @@ namespace ElreLix
                 ArrayList ar_sData1 = new ArrayList();
                 ArrayList ar_sData2 = new ArrayList();
                 double Balance = 0;
-                string buff;
+                string cSubAccText;
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    buff = "";
-                    if (ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim().Length > 0) buff = ", " + ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim() + ", " + ds.Tables[0].Rows[i]["SubAcc_Name"].ToString().Trim();
+                    cSubAccText = "";
+                    if (ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim().Length > 0) cSubAccText = ", " + ds.Tables[0].Rows[i]["SubAcc_Id"].ToString().Trim() + ", " + ds.Tables[0].Rows[i]["SubAcc_Name"].ToString().Trim();
                     // A reference number replaces the sub-account text rather than adding to it,
                     // so only one of the two ends up in the name.
-                    if (ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim().Length > 0) buff = " (" + ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim() + ")";
+                    if (ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim().Length > 0) cSubAccText = " (" + ds.Tables[0].Rows[i]["Refer_No"].ToString().Trim() + ")";
                     // Accounts starting with 1 go to the left column; those starting with 2 or 3
                     // go to the right. Any other first digit is left out of the sheet.
                     if (ds.Tables[0].Rows[i]["Account_No"].ToString().Trim().Substring(0, 1) == "1")
                     {
                         sData = new string[3];
                         sData[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
-                        sData[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + buff;
+                        sData[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + cSubAccText;
                         // Balance is opening debit minus credit plus period debit minus credit.
                         // Example: opening 1000 DR, 200 CR and period 300 DR, 50 CR give 1050.00.
                         Balance = double.Parse(ds.Tables[0].Rows[i]["INC_DR_Amount"].ToString().Trim());
@@ -219,7 +219,7 @@ namespace ElreLix
                     {
                         sData = new string[3];
                         sData[0] = ds.Tables[0].Rows[i]["Account_No"].ToString().Trim();
-                        sData[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + buff;
+                        sData[1] = ds.Tables[0].Rows[i]["Account_Name"].ToString().Trim() + cSubAccText;
                         Balance = double.Parse(ds.Tables[0].Rows[i]["INC_DR_Amount"].ToString().Trim());
                         Balance -= double.Parse(ds.Tables[0].Rows[i]["INC_CR_Amount"].ToString().Trim());
                         Balance += double.Parse(ds.Tables[0].Rows[i]["DR_Amount"].ToString());
@@ -250,7 +250,7 @@ namespace ElreLix
                     Excel.Worksheet oSheet = (Excel.Worksheet)oWB.Sheets["Sheet1"];
                     try
                     {
-                        Excel.Range _o_range, _o_rows;
+                        Excel.Range oRange, oRows;
                         int MaxRows;
                         // The template holds 10 data rows from row 5; extra rows are inserted at
                         // row 6 so the footer below moves down. Example: 14 asset rows and 9
@@ -258,11 +258,11 @@ namespace ElreLix
                         MaxRows = Math.Max(ar_sData1.Count, ar_sData2.Count);
                         int NewRows = 0;
                         if (MaxRows > 10) NewRows = MaxRows - 10;
-                        _o_range = oSheet.get_Range("A6", "J6");
-                        _o_rows = _o_range.EntireRow;
+                        oRange = oSheet.get_Range("A6", "J6");
+                        oRows = oRange.EntireRow;
                         for (int i = 0; i < NewRows; i++)
                         {
-                            _o_rows.Insert(Excel.XlInsertShiftDirection.xlShiftDown, oMissing);
+                            oRows.Insert(Excel.XlInsertShiftDirection.xlShiftDown, oMissing);
                         }
                         string strBudget;
                         strBudget = "(รวมทุกงบ)";

@@ -216,10 +216,9 @@ namespace ElreLix
         {
             string cRet = "00";
             int x;
-            string[] abcd = { "A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
+            string[] aLetters = { "A","B","C","D","E","F","G","H","I","J","K","L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
             int nChk;
-            bool b1 = int.TryParse(cNumber, out x);
-            if (b1)
+            if (int.TryParse(cNumber, out x))
             {
                 // "99" is the last purely numeric value. The next one starts the letter series at
                 // "A1".
@@ -229,7 +228,7 @@ namespace ElreLix
                 }
                 else
                 {
-                    cRet = (abcd[0]+"1").ToString();
+                    cRet = aLetters[0] + "1";
                 }
             }
             else
@@ -242,14 +241,14 @@ namespace ElreLix
                 if (i_run == 9)
                 {
                     i_run = 1;
-                    nChk = Array.IndexOf(abcd, chk_run) + 1;
+                    nChk = Array.IndexOf(aLetters, chk_run) + 1;
                 }
                 else
                 {
-                    nChk = Array.IndexOf(abcd, chk_run);
+                    nChk = Array.IndexOf(aLetters, chk_run);
                     i_run = i_run + 1;
                 }
-                cRet = abcd[nChk].ToString() + i_run.ToString(); 
+                cRet = aLetters[nChk] + i_run.ToString(); 
             }
             return cRet;
         }
@@ -286,7 +285,6 @@ namespace ElreLix
         /// </summary>
         private bool CheckValid()
         {
-            bool bRet = true;
             // The label text refers to the full 12-character id, but only the 2-character suffix
             // is checked here.
             if (txt_Activity_Id2.Text.Length < 2)
@@ -449,7 +447,7 @@ namespace ElreLix
                 txt_FA_Id.Focus();
                 return false;
             }
-            return bRet;
+            return true;
         }
 
         /// <summary>
@@ -715,12 +713,12 @@ namespace ElreLix
             Form_Find_Dep frm = new Form_Find_Dep();
             frm.setDatas(ds_Dep);
             frm.ShowDialog(this);
-            string[] aZipSure = frm.getDatas();
+            string[] aData = frm.getDatas();
             frm.Dispose();
-            if (aZipSure.Length >= 2)
+            if (aData.Length >= 2)
             {
-                txt_Dep_Id.Text = aZipSure[0];
-                lb_Dep_Name.Text = aZipSure[1];
+                txt_Dep_Id.Text = aData[0];
+                lb_Dep_Name.Text = aData[1];
             }
 
         }
@@ -730,10 +728,10 @@ namespace ElreLix
         /// </summary>
         private void cbb_PaidType_Name_TextChanged(object sender, EventArgs e)
         {
-            string[] text1 = cbb_PaidType_Name.Text.Split(',');
-            for (int i = 1; i < text1.Length; i++)
+            string[] aPaidType = cbb_PaidType_Name.Text.Split(',');
+            for (int i = 1; i < aPaidType.Length; i++)
             {
-                lb_PaidType_Id.Text = text1[0].ToString();
+                lb_PaidType_Id.Text = aPaidType[0];
             }
         }
 

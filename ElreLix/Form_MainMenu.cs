@@ -22,7 +22,7 @@ namespace ElreLix
         /// </summary>
         private void Form_MainMenu_Load(object sender, EventArgs e)
         {
-            Boolean left = true;
+            Boolean lVersionOk = true;
             // The wait cursor covers the blocking database call. It is reset on the next line,
             // before any dialog can appear.
             this.Cursor = Cursors.WaitCursor;
@@ -46,11 +46,11 @@ namespace ElreLix
                 // message instead.
                 if (File.Exists(@"C:\GarriRoAccount\UElreLix.exe"))
                 {
-                    Process rA = Process.Start(@"C:\GarriRoAccount\UElreLix.exe");
+                    Process oUpdater = Process.Start(@"C:\GarriRoAccount\UElreLix.exe");
 
                     // This waits at most one second for the updater and then carries on whether or
                     // not it has finished. The updater is left running after this program exits.
-                    rA.WaitForExit(1000);
+                    oUpdater.WaitForExit(1000);
 
                     // Close alone would still let Load finish, so Application.Exit is also called
                     // to end the message loop.
@@ -68,10 +68,10 @@ namespace ElreLix
                                
                 // This flag makes sure the login block below is skipped after Close has already
                 // been called.
-                left = false;
+                lVersionOk = false;
             }
 
-            if (left)
+            if (lVersionOk)
             { 
               // The login is modal and owned by this window, so the menus cannot be reached until
               // it is dismissed.
@@ -98,7 +98,7 @@ namespace ElreLix
         /// This is the shared handler for menu items that are not yet available. It only shows a
         /// warning and changes no data.
         /// </summary>
-        private void CloseMassage()
+        private void CloseMessage()
         {
           MessageBox.Show(this, "ยังไม่เปิดใช้งาน!", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -137,9 +137,9 @@ namespace ElreLix
         {
             if (File.Exists(@"C:\GarriRoAccount\UElreLix.exe"))
             {                
-                Process rA = Process.Start(@"C:\GarriRoAccount\UElreLix.exe");
+                Process oUpdater = Process.Start(@"C:\GarriRoAccount\UElreLix.exe");
 
-                rA.WaitForExit(1000);
+                oUpdater.WaitForExit(1000);
 
                 this.Close();
                 Application.Exit();
@@ -180,87 +180,87 @@ namespace ElreLix
 
         private void กำหนดผงบญชToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void กำหนดระเภทกองทนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการยมเงนทดรองจายToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           CloseMassage();
+           CloseMessage();
         }
 
         private void บนทกการคนเงนยมทดรองจายToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการเพมหนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการลดหนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานลกหนคงเหลอรายตวToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปลกหนรายตวแลรายการคนเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการรบเงนประกนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการคนเงนประกนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการเพมหนToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการลดหนToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานเงนประกนคงเหลอรายตวToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานเจาหนคงเหลอรายตวToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void ปดงบประจำเดอนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void ปดงบประจำปToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการลงบญชประจำวนToolStripMenuItem_Click(object sender, EventArgs e)
@@ -277,7 +277,7 @@ namespace ElreLix
 
         private void รายงานบญชแยกประเภทToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานลกหนคงเหลอToolStripMenuItem_Click(object sender, EventArgs e)
@@ -288,7 +288,7 @@ namespace ElreLix
 
         private void รายงานเจาหนคงเลหอToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานงบทดลองToolStripMenuItem_Click(object sender, EventArgs e)
@@ -311,47 +311,47 @@ namespace ElreLix
 
         private void ราบงานงบทดลองรปแบบบช11ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void สรปยอดบญชธนาคารToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานงบกระทบยอดบญชธนาคารToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void ออกใบเสรจรบเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการรบเงนจากมToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปการรบเงนประจำวนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายการการรบเงนแยกตามรายการรบToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการรบเงนคนลหนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการรบเงนคาประกนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกขอมลโครงการToolStripMenuItem_Click(object sender, EventArgs e)
@@ -368,142 +368,142 @@ namespace ElreLix
 
         private void การเพมเงนงบประมาณToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void การลดเงนงบประมาณToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void การโอนเงนงบประมาณToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการตงเบกToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการจายเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการออกเชคToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void การจายเงนยมToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void การคนเงนประกนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการออกรหสโครงการหรอกจกรรมToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปการตงวงเงนการตดจายและคงเหลอToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการเพมวงเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการลดวงเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการโอนเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปการซอจางเชาToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปการเบกคาตอนแทนคาใชสอยและเงนเดอนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนคมเบกToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนคมจายToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนคมจายเงนสดToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนคมจายเชคToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void ราบงานทะเบยนคมจายโอนเงนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนคมจายลางลกนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกขอมลสนทรพยToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void บนทกการจำหนายหรอโอนออกToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void คดคาเสอมToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานทะเบยนสนทรพยToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานการจำหนายออกหรอโอนออกToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานคาเสอมราคาตามหมวดToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานคาเสอมราคารายตวToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void การซอจางเขาวสดครภณฑToolStripMenuItem_Click(object sender, EventArgs e)
@@ -520,12 +520,12 @@ namespace ElreLix
 
         private void รายงานสรปการซอจางเชาToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
         private void รายงานสรปการเบกคาตอนแทนคาใชสอยเงนเดอนToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CloseMassage();
+            CloseMessage();
         }
 
     }

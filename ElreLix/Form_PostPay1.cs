@@ -456,8 +456,8 @@ namespace ElreLix
 			cGLBook_No = "";
 			ReferNo.Text = " ";
 
-			aDP = new Naga_StramReader().ReadLine("tmp_department.txt");
-			aFD = new Naga_StramReader().ReadLine("tmp_fund.txt");
+			aDP = new Naga_StreamReader().ReadLine("tmp_department.txt");
+			aFD = new Naga_StreamReader().ReadLine("tmp_fund.txt");
 		}
 
 		/// <summary>
@@ -519,7 +519,7 @@ namespace ElreLix
 				}
 				BindLines(true);
 
-				Recalculte();
+				Recalculate();
 				DisableAllControls();
 			}
 			else
@@ -651,7 +651,7 @@ namespace ElreLix
 		/// </summary>
 		private void SetAccount(DataTable table, int i, string cResult)
 		{
-			string[] str = cResult.Split(new char[] { Convert.ToChar(",") });
+			string[] str = cResult.Split(new char[] { ',' });
 			table.Rows[i][2] = str[0];
 			table.Rows[i][3] = str[2];
 			table.Rows[i][4] = (str[3].Trim().Length > 0) ? str[3] : str[1];
@@ -701,7 +701,7 @@ namespace ElreLix
 
 		private static string[] ReadList(string cFile)
 		{
-			Object[] aLines = new Naga_StramReader().ReadLine(cFile);
+			Object[] aLines = new Naga_StreamReader().ReadLine(cFile);
 			string[] aItems = new string[aLines.Length];
 			for (int i = 0; i < aLines.Length; i++)
 			{
@@ -738,13 +738,13 @@ namespace ElreLix
 
 		private void dataGrid1_CurrentCellChanged(object sender, System.EventArgs e)
 		{
-			Recalculte();
+			Recalculate();
 		}
 
 		/// <summary>
 		/// Rebuilds Total_Amount from the lines' amounts.
 		/// </summary>
-		private void Recalculte()
+		private void Recalculate()
 		{
 			DataTable table = dvLines.Table;
 			double sAmt = 0;
@@ -818,7 +818,7 @@ namespace ElreLix
 				SetKeyColumnsReadOnly(table, true);
 				BindLines(true);
 
-				Recalculte();
+				Recalculate();
 			}
 		}
 
@@ -922,7 +922,7 @@ namespace ElreLix
 		/// </summary>
 		private void bt_Save_Click(object sender, System.EventArgs e)
 		{
-			Recalculte();
+			Recalculate();
 
 			if (!CheckDatas())
 			{
@@ -957,7 +957,7 @@ namespace ElreLix
 				sCmd.createInsert(wr_MISTemplate1.root + ".GL_PBook1_Head");
 				AddItemInserts(sCmd, "'$0'");
 
-				string[] str = (new DB_MIS1_WS()).SQLExecuteRun2(sCmd.Serialization()).Split(new char[] { Convert.ToChar(",") });
+				string[] str = (new DB_MIS1_WS()).SQLExecuteRun2(sCmd.Serialization()).Split(new char[] { ',' });
 				if (Int32.Parse(str[0]) > 0)
 				{
 					cKeyN = str[1].Trim();
@@ -1061,7 +1061,7 @@ namespace ElreLix
 
 			// cbb_pay_id reads "Pay_Id, BAccount_No, Acc_Name, Remark, Account_No, GFMIS_Code":
 			// parts 4 and 5 are the credit account and sub-account.
-			string[] topSubId = cbb_pay_id.Text.Split(new char[] { Convert.ToChar(",") });
+			string[] topSubId = cbb_pay_id.Text.Split(new char[] { ',' });
 			if (Array.IndexOf(new string[] { "000000", "000001", "000003", "000004", "000006", "000007", "000010" }, topSubId[0].Trim()) >= 0)
 			{
 				// These payment ids post with no sub-account.
@@ -1166,7 +1166,7 @@ namespace ElreLix
 				sCmd.AddField("GLBook_No", "'$0'");
 				sCmd.createUpdate(wr_MISTemplate1.root + ".GL_PBook1_Head", " PSBook_No=@p0");
 
-				string[] str = (new DB_MIS1_WS()).SQLExecuteRun2(sCmd.Serialization()).Split(new char[] { Convert.ToChar(",") });
+				string[] str = (new DB_MIS1_WS()).SQLExecuteRun2(sCmd.Serialization()).Split(new char[] { ',' });
 				retValue = Int32.Parse(str[0]) > 0;
 				cGLBook_No = retValue ? str[1].Trim() : "";
 			}

@@ -642,8 +642,8 @@ namespace ElreLix
 			cGLBook_No = "";
 			ReferNo.Text = " ";
 			
-			aDP = new Naga_StramReader().ReadLine("tmp_department.txt") ;  
-			aFD = new Naga_StramReader().ReadLine("tmp_fund.txt");
+			aDP = new Naga_StreamReader().ReadLine("tmp_department.txt") ;  
+			aFD = new Naga_StreamReader().ReadLine("tmp_fund.txt");
         }
 		
 		/// <summary>
@@ -725,7 +725,7 @@ namespace ElreLix
 					MessageBox.Show(this, "Error : " + ex.Message);
 				}
 					
-				Recalculte();
+				Recalculate();
 					
 				DisableAllControls();
 			}
@@ -949,7 +949,7 @@ namespace ElreLix
 					int i = dataGrid1.CurrentCell.RowNumber;
 					if (i >= 0)
 					{
-						string[] str = result[0].ToString().Split(new char[] { Convert.ToChar(",") });
+						string[] str = result[0].ToString().Split(new char[] { ',' });
 						table.Rows[i][2] = str[0].ToString();
 						table.Rows[i][3] = str[2].ToString();
 						if (str[3].ToString().Trim().Length > 0)
@@ -1003,7 +1003,7 @@ namespace ElreLix
 			if (dataGrid1.CurrentCell.ColumnNumber > 0)
 			{
 				FormFind1 findForm = new FormFind1();
-                Object[] aDpId = new Naga_StramReader().ReadLine("tmp_department.txt");
+                Object[] aDpId = new Naga_StreamReader().ReadLine("tmp_department.txt");
 
                 for (int i = 0; i < aDpId.Length; i++)
 				{
@@ -1032,7 +1032,7 @@ namespace ElreLix
 			if (dataGrid1.CurrentCell.ColumnNumber > 0)
 			{
 				FormFind1 findForm = new FormFind1();
-                Object[] aDpId = new Naga_StramReader().ReadLine("tmp_fund.txt");
+                Object[] aDpId = new Naga_StreamReader().ReadLine("tmp_fund.txt");
                 for (int i = 0; i < aDpId.Length; i++)
 				{
                     findForm.addItem(aDpId[i].ToString());
@@ -1058,9 +1058,6 @@ namespace ElreLix
 
         private void LoadBill1(string cKeyId)
         {
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
-            string sdatePost = lDateada.getSqlDate();
 
             int num = 0;
             // C = รายได้แผ่นดิน
@@ -1117,9 +1114,9 @@ namespace ElreLix
         {
             int retValue = 0;
 
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
-            string sdatePost = lDateada.getSqlDate();
+            wr_Lib1.ThaiFunction.ThaiDate mDate = new wr_Lib1.ThaiFunction.ThaiDate();
+            mDate.ConvertThaiToEng(Post_Date.Text);
+            string sdatePost = mDate.getSqlDate();
 
             string cWhere = "";
 
@@ -1284,9 +1281,9 @@ namespace ElreLix
         {
             int retValue = 0;
 
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
-            string sdatePost = lDateada.getSqlDate();
+            wr_Lib1.ThaiFunction.ThaiDate mDate = new wr_Lib1.ThaiFunction.ThaiDate();
+            mDate.ConvertThaiToEng(Post_Date.Text);
+            string sdatePost = mDate.getSqlDate();
             // For post type "P", this form only looks at lines whose SubAcc_Id is a single blank.
             // Those lines are grouped by AP_Id, and each group gets its own receipt-number label.
             string cWhere = " and Bill_Type in ('" + cSubKeyId + "')";
@@ -1426,9 +1423,9 @@ namespace ElreLix
         {
             int retValue = 0;
 
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
-            string sdatePost = lDateada.getSqlDate();
+            wr_Lib1.ThaiFunction.ThaiDate mDate = new wr_Lib1.ThaiFunction.ThaiDate();
+            mDate.ConvertThaiToEng(Post_Date.Text);
+            string sdatePost = mDate.getSqlDate();
 
 
             string cWhere = "";
@@ -1778,8 +1775,6 @@ namespace ElreLix
 		{
             int retValue = 0;
 
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
             // The raw Thai-format date text is compared with Paid_Date, not the converted SQL
             // date, so the view must store dates in the same form as Post_Date.
             string sdatePost = SqlText(Post_Date.Text);
@@ -1792,7 +1787,6 @@ namespace ElreLix
             int nActN = int.Parse(cPayN.Substring(0, 1));
 
             DB_MIS1_WS db_MIS1 = new DB_MIS1_WS();
-            DataSet ds2 ;
             // VC_SNo pads the number between "." and "/" to 10 digits, so the order is numeric.
             // For example, "ฎ.25/67" sorts as "ฎ.0000000025/67", which puts it after
             // "ฎ.0000000003/67".
@@ -1874,8 +1868,6 @@ namespace ElreLix
 		{
             int retValue = 0;
 
-            wr_Lib1.ThaiFunction.ThaiDate lDateada = new wr_Lib1.ThaiFunction.ThaiDate();
-            lDateada.ConvertThaiToEng(Post_Date.Text);
             string sdatePost = SqlText(Post_Date.Text);
 
             string[] cParc = new string[] { "" , "4307010103", "4307010105",  "4307010104" , "4307010106" , "4307010107" , "4307010108" , "4307010109" , "4307010110" , "4307010111" , "4307010112" } ;
@@ -1884,7 +1876,6 @@ namespace ElreLix
             int nActN = int.Parse(cPayN.Substring(0, 1));
 
             DB_MIS1_WS db_MIS1 = new DB_MIS1_WS();
-            DataSet ds2 ;
             DataSet lds1 = db_MIS1.SQLSelect("select a.Account_No,a.VC_Item,a.VC_Amount2,a.VC_Date,a.VC_No,b.Account_Name,b.SubAcc_Id,b.SubAcc_Name,a.Advance_No,a.Advance_Amount,a.Tax_Amount, a.PGI_Id, a.Act_Id, a.VC_SNo  from (select *,left(VC_No,charindex('.',VC_No))+right('00000000000'+substring(VC_No,charindex('.',VC_No)+1,(charindex('/',VC_No)-charindex('.',VC_No)-1)),10)+substring(VC_No,charindex('/',VC_No),len(rtrim(VC_No))-charindex('/',VC_No)+1) as VC_SNo  from "
                 + wr_MISTemplate1.root
                 + ".v_VCPay2_Item where h_Chk not in ('x','X') ) a left join "
@@ -2020,13 +2011,13 @@ namespace ElreLix
 		}
 		private void dataGrid1_CurrentCellChanged(object sender, System.EventArgs e)
 		{
-			Recalculte();
+			Recalculate();
 		}
 		/// <summary>
 		/// This is the only place Total_Amount is rebuilt from the grid. Unparsable amounts stop
 		/// the loop through the empty catch, so the total may hold only a partial sum.
 		/// </summary>
-		private void Recalculte()
+		private void Recalculate()
 		{
 			DataView view = (DataView) dataGrid1.DataSource;
 			DataTable table = view.Table;
@@ -2072,7 +2063,7 @@ namespace ElreLix
 
                     for (int i = 0; i < result.Count; i++)
                     {
-                        str = result[i].ToString().Split(new char[] { Convert.ToChar(",") });
+                        str = result[i].ToString().Split(new char[] { ',' });
 
                         table.Rows.Add(new object[] 
 							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
@@ -2147,7 +2138,7 @@ namespace ElreLix
 				table.Columns["Acc_No"].ReadOnly = true;
 				table.Columns["SubAcc_No"].ReadOnly = true;
 				
-				Recalculte();
+				Recalculate();
 			}
 		}
 		
@@ -2198,7 +2189,7 @@ namespace ElreLix
 		}
 		private void bt_Save_Click(object sender, System.EventArgs e)
 		{
-			Recalculte();
+			Recalculate();
 			
 			bool retValue = true;
 			
@@ -2284,7 +2275,7 @@ namespace ElreLix
 					
 					// SQLExecuteRun2 returns "count,key". A positive count means the batch ran,
 					// and the key is the new receipt number.
-					string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { Convert.ToChar(",") });
+					string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { ',' });
 					
 					if (Int32.Parse(str[0].ToString()) > 0)
 					{
@@ -2422,7 +2413,7 @@ namespace ElreLix
                 // cbb_pay_id text is built in LoadDatasStart as "Pay_Id, BAccount_No, Acc_Name,
                 // Remark, Account_No, GFMIS_Code". Parts 4 and 5 become the debit account and
                 // sub-account. A comma inside a name shifts these indexes.
-                string[] topSubId = cbb_pay_id.Text.Split(new char[] { Convert.ToChar(",") });
+                string[] topSubId = cbb_pay_id.Text.Split(new char[] { ',' });
                 if (
                     topSubId[0].Trim().Equals("000000") ||
                     topSubId[0].Trim().Equals("000001") ||
@@ -2591,7 +2582,7 @@ namespace ElreLix
                     sCmd.createUpdate(wr_MISTemplate1.root
                             + ".GL_RBook1_Head", " PSBook_No='" + SqlText(cNoP) + "'");
 
-                    string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { Convert.ToChar(",") });
+                    string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { ',' });
 
                     if (Int32.Parse(str[0].ToString()) > 0)
                     {
@@ -2873,9 +2864,9 @@ namespace ElreLix
                     // affects number and date formatting after printing.
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
 
-                    Excel.Application newExcelAppplication = new Excel.Application();
-                    newExcelAppplication.DisplayAlerts = false;
-                    newExcelAppplication.Visible = false;
+                    Excel.Application newExcelApplication = new Excel.Application();
+                    newExcelApplication.DisplayAlerts = false;
+                    newExcelApplication.Visible = false;
 
                     string headPath = "C:\\GarriRoAccount\\Reports\\RevenuePost1_p.xls";
                     string bodyPath = "C:\\GarriRoAccount\\Reports\\RevenuePost1.xls";
@@ -2886,7 +2877,7 @@ namespace ElreLix
 
                     try
                     {
-                        Excel.Workbook newWorkbook = newExcelAppplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                        Excel.Workbook newWorkbook = newExcelApplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         Excel.Worksheet newWorksheet = (Excel.Worksheet)newWorkbook.Sheets["Sheet1"];
                         try
                         {
@@ -2968,7 +2959,7 @@ namespace ElreLix
                     {
                         MessageBox.Show(this, ex.Message);
                     }
-                    newExcelAppplication.Visible = true;
+                    newExcelApplication.Visible = true;
                     this.Cursor = Cursors.Default;
                 }
             }
@@ -3071,9 +3062,9 @@ namespace ElreLix
                 this.Cursor = Cursors.WaitCursor;
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
 
-                Excel.Application newExcelAppplication = new Excel.Application();
-                newExcelAppplication.DisplayAlerts = false;
-                newExcelAppplication.Visible = false;
+                Excel.Application newExcelApplication = new Excel.Application();
+                newExcelApplication.DisplayAlerts = false;
+                newExcelApplication.Visible = false;
 
                 string headPath = "C:\\GarriRoAccount\\Reports\\RevenuePost1_1_p.xls";
                 string bodyPath = "C:\\GarriRoAccount\\Reports\\RevenuePost1_1.xls";
@@ -3081,7 +3072,7 @@ namespace ElreLix
 
                 try
                 {
-                    Excel.Workbook newWorkbook = newExcelAppplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    Excel.Workbook newWorkbook = newExcelApplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     Excel.Worksheet newWorksheet = (Excel.Worksheet)newWorkbook.Sheets["Sheet1"];
                     try
                     {
@@ -3154,7 +3145,7 @@ namespace ElreLix
                 {
                     MessageBox.Show(this, ex.Message);
                 }
-                newExcelAppplication.Visible = true;
+                newExcelApplication.Visible = true;
                 this.Cursor = Cursors.Default;
             }
 
@@ -3192,9 +3183,9 @@ namespace ElreLix
 					
 					System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
 		
-					Excel.Application newExcelAppplication = new Excel.Application();
-					newExcelAppplication.DisplayAlerts = false;
-					newExcelAppplication.Visible = false;
+					Excel.Application newExcelApplication = new Excel.Application();
+					newExcelApplication.DisplayAlerts = false;
+					newExcelApplication.Visible = false;
 
                     headPath = "C:\\GarriRoAccount\\Reports\\AccountPost1_p.xls";
                     bodyPath = "C:\\GarriRoAccount\\Reports\\AccountPost1.xls";
@@ -3202,7 +3193,7 @@ namespace ElreLix
 
                     try
                     {
-                        Excel.Workbook newWorkbook = newExcelAppplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                        Excel.Workbook newWorkbook = newExcelApplication.Workbooks.Open(headPath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                         Excel.Worksheet newWorksheet = (Excel.Worksheet)newWorkbook.Sheets["Sheet1"];
                         try
                         {
@@ -3286,7 +3277,6 @@ namespace ElreLix
 						    newWorksheet.Cells[27 + n, 3] = dt1.Rows[0]["GLBook_Description"].ToString();
 						    newWorksheet.Cells[31 + n, 1] = "(" + LogonDatas.cUserName.Trim() + ")";
 
-						    excelCellrange1 = null;
                         }
                         catch (Exception ex)
                         {
@@ -3298,7 +3288,7 @@ namespace ElreLix
                     {
                         MessageBox.Show(this, ex.Message);
                     }
-                    newExcelAppplication.Visible = true;
+                    newExcelApplication.Visible = true;
                     this.Cursor = Cursors.Default;
 				}
 				else
@@ -3348,7 +3338,7 @@ namespace ElreLix
 				
 				int rowNumber = (int) aItem[0];
 				string chknoStr = table.Rows[rowNumber][1].ToString().Trim();
-				double cAmou = (new Val(table.Rows[rowNumber][5].ToString().Trim())).getDouble(); 
+				double nAmount = (new Val(table.Rows[rowNumber][5].ToString().Trim())).getDouble(); 
 
 				for (int i=1;i<aItem.Count;i++ )
 				{
@@ -3357,10 +3347,10 @@ namespace ElreLix
 					{
 						chknoStr = chknoStr + "," + table.Rows[(int)aItem[i]][1].ToString().Trim() ;
 					}
-					cAmou += (new Val(table.Rows[(int)aItem[i]][5].ToString().Trim())).getDouble(); 
+					nAmount += (new Val(table.Rows[(int)aItem[i]][5].ToString().Trim())).getDouble(); 
 				}
 				table.Rows[rowNumber][1] = chknoStr;
-				table.Rows[rowNumber][5] = cAmou ;
+				table.Rows[rowNumber][5] = nAmount ;
 				
 				for (int i=aItem.Count-1;i>0;i--)
 				{
@@ -3404,16 +3394,15 @@ namespace ElreLix
 
                     dLg.ShowDialog(this);
 
-                    ArrayList n1 = dLg.getResult();
-                    if (n1.Count > 1)
+                    ArrayList aAmount = dLg.getResult();
+                    if (aAmount.Count > 1)
                     {
                         table.Columns["ItemNo"].ReadOnly = false;
                         table.Columns["Acc_No"].ReadOnly = false;
                         table.Columns["SubAcc_No"].ReadOnly = false;
 
-                        DataRow newRow = table.NewRow( );
 
-                        for (int k = 1; k < n1.Count; k++)
+                        for (int k = 1; k < aAmount.Count; k++)
                         table.Rows.Add(new object[] 
 							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
 
@@ -3421,13 +3410,13 @@ namespace ElreLix
                         {
                             for (int  j=0 ; j < table.Columns.Count ; j++)
                             {
-                                table.Rows[i][j] = table.Rows[Math.Max(i - n1.Count + 1, nRow)][j] ;
+                                table.Rows[i][j] = table.Rows[Math.Max(i - aAmount.Count + 1, nRow)][j] ;
                             }
                         }
 
                         // The dialog has checked that the amounts add up to the original.
-                        for (int k = 0; k < n1.Count; k++)
-                        table.Rows[nRow + k][5] = (double)n1[k];
+                        for (int k = 0; k < aAmount.Count; k++)
+                        table.Rows[nRow + k][5] = (double)aAmount[k];
 
                         nRow = 0;
                         for (int i = 0; i < table.Rows.Count; i++)
@@ -3439,7 +3428,7 @@ namespace ElreLix
                         table.Columns["ItemNo"].ReadOnly = true;
                         table.Columns["Acc_No"].ReadOnly = true;
                         table.Columns["SubAcc_No"].ReadOnly = true;
-                        Recalculte();
+                        Recalculate();
                     }
                 }
             }

@@ -392,10 +392,10 @@ namespace ElreLix
                         dg_BuyItem.Rows[i].Cells[1].Value = mDataSet.Tables[0].Rows[i]["Item"].ToString().Trim();
                         dg_BuyItem.Rows[i].Cells[2].Value = mDataSet.Tables[0].Rows[i]["Unit_Id"].ToString().Trim() + ", " +
                                                             mDataSet.Tables[0].Rows[i]["unit_name"].ToString().Trim();
-                        dg_BuyItem.Rows[i].Cells[3].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["OldPrice"].ToString().Trim()).ToString("N2"); ;
-                        dg_BuyItem.Rows[i].Cells[4].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Num"].ToString().Trim()).ToString("N2"); ;
-                        dg_BuyItem.Rows[i].Cells[5].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Price"].ToString().Trim()).ToString("N2"); ;
-                        dg_BuyItem.Rows[i].Cells[6].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Total_Amt"].ToString().Trim()).ToString("N2"); ;
+                        dg_BuyItem.Rows[i].Cells[3].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["OldPrice"].ToString().Trim()).ToString("N2");
+                        dg_BuyItem.Rows[i].Cells[4].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Num"].ToString().Trim()).ToString("N2");
+                        dg_BuyItem.Rows[i].Cells[5].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Price"].ToString().Trim()).ToString("N2");
+                        dg_BuyItem.Rows[i].Cells[6].Value = Convert.ToDouble(mDataSet.Tables[0].Rows[i]["Total_Amt"].ToString().Trim()).ToString("N2");
                         dg_BuyItem.Rows[i].Cells[7].Value = mDataSet.Tables[0].Rows[i]["GPSC_ID"].ToString().Trim();
                         dg_BuyItem.Rows[i].Cells[8].Value = mDataSet.Tables[0].Rows[i]["gpsc_name"].ToString().Trim();
                         dg_BuyItem.Rows[i].Cells[9].Value = mDataSet.Tables[0].Rows[i]["Supp_Id"].ToString().Trim();
@@ -494,7 +494,6 @@ namespace ElreLix
 
         private bool CheckValid()
         {
-            bool chkData = true;
 
             if (new ThaiDate().CheckThaiDate(txt_CutPaid_Date.Text.Trim()) == false)
             {
@@ -514,23 +513,23 @@ namespace ElreLix
                     // Same budget formula as LoadActivityDatas, but read fresh from the database
                     // at save time, so it includes amounts other requests have cut since the form
                     // was opened.
-                    Double d1 = new Val(mDataSet.Tables[0].Rows[0]["Budget_Amt"].ToString().Trim()).getDouble() +
+                    Double nIncome = new Val(mDataSet.Tables[0].Rows[0]["Budget_Amt"].ToString().Trim()).getDouble() +
                                 new Val(mDataSet.Tables[0].Rows[0]["TransferIn_Amt"].ToString().Trim()).getDouble();
 
-                    Double d2 = new Val(mDataSet.Tables[0].Rows[0]["TransferOut_Amt"].ToString().Trim()).getDouble() +
+                    Double nUsed = new Val(mDataSet.Tables[0].Rows[0]["TransferOut_Amt"].ToString().Trim()).getDouble() +
                                 new Val(mDataSet.Tables[0].Rows[0]["Paid_Amt"].ToString().Trim()).getDouble();
 
-                    Double d3 = d1 - d2;
+                    Double nBalance = nIncome - nUsed;
                     // Only an exactly zero remaining budget is refused here, for a new request;
                     // an edit's own amount is already inside Paid_Amt. A new request's balance is
                     // worked out again from this fresh figure, so the negative-balance check on
                     // txt_Balance_Amt counts what other requests cut since the form was opened.
                     if (cEditStt == "1")
                     {
-                        txt_Income_Amt.Text = d3.ToString("N2");
+                        txt_Income_Amt.Text = nBalance.ToString("N2");
                         SumTotal();
                     }
-                    if (d3 == 0 && cEditStt == "1")
+                    if (nBalance == 0 && cEditStt == "1")
                     {
                         MessageBox.Show(this, "ยอดเงินคงเหลือไม่พอ", "แจ้งเตือน",
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -672,7 +671,7 @@ namespace ElreLix
                 }
             }
 
-            return chkData;
+            return true;
         }
 
         private bool Save1()

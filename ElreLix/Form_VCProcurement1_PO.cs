@@ -96,18 +96,18 @@ namespace ElreLix
 
         private void monthCalendar1_DateSelected(object sender, DateRangeEventArgs e)
         {
-            ThaiDate gregorian = new ThaiDate();
-            gregorian.setDate(monthCalendar1.SelectionEnd.Date.Day, monthCalendar1.SelectionEnd.Date.Month, monthCalendar1.SelectionEnd.Date.Year);
-            txt_PO_Date.Text = gregorian.getThaiDate();
+            ThaiDate mDate = new ThaiDate();
+            mDate.setDate(monthCalendar1.SelectionEnd.Date.Day, monthCalendar1.SelectionEnd.Date.Month, monthCalendar1.SelectionEnd.Date.Year);
+            txt_PO_Date.Text = mDate.getThaiDate();
             txt_PO_Date.Focus();
             monthCalendar1.Hide();
         }
 
         private void monthCalendar2_DateSelected(object sender, DateRangeEventArgs e)
         {
-            ThaiDate gregorian = new ThaiDate();
-            gregorian.setDate(monthCalendar2.SelectionEnd.Date.Day, monthCalendar2.SelectionEnd.Date.Month, monthCalendar2.SelectionEnd.Date.Year);
-            txt_PO_DueDate.Text = gregorian.getThaiDate();
+            ThaiDate mDate = new ThaiDate();
+            mDate.setDate(monthCalendar2.SelectionEnd.Date.Day, monthCalendar2.SelectionEnd.Date.Month, monthCalendar2.SelectionEnd.Date.Year);
+            txt_PO_DueDate.Text = mDate.getThaiDate();
             txt_PO_DueDate.Focus();
             monthCalendar2.Hide();
         }
@@ -116,10 +116,10 @@ namespace ElreLix
         {
             DB_MIS1_WS ws = new DB_MIS1_WS();
             wr_GenSQLStatement objSQLCommand = new wr_GenSQLStatement();
-            DataSet datasetx = ws.SQLSelect("select PO_No from mis.FA_PO_Head where PO_No = '" + SqlEscape(txt_PO_No.Text.Trim()) + "' and chk not in('x','X') ");
+            DataSet ds = ws.SQLSelect("select PO_No from mis.FA_PO_Head where PO_No = '" + SqlEscape(txt_PO_No.Text.Trim()) + "' and chk not in('x','X') ");
             // The confirmation appears only when a live order with this number exists. Otherwise
             // the click does nothing.
-            if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 DialogResult result = MessageBox.Show(this, "ต้องการลบข้อมูลหรือไม่?", "แจ้งเตือน", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
@@ -166,7 +166,7 @@ namespace ElreLix
 
         private bool CheckValid()
         {
-            bool tf = false;
+            bool lChk = false;
             // The contract number is required only when the box was unlocked by the 100000 rule.
             // Below that total, the order number comes from the running counter instead.
             if (txt_PO_No1.ReadOnly == false && txt_PO_No1.Text == "")
@@ -176,13 +176,13 @@ namespace ElreLix
                 return false;
             }
             else
-                tf = true;
-            return tf;
+                lChk = true;
+            return lChk;
         }
 
         private bool Save1()
         {
-            bool tf = false;
+            bool lChk = false;
             // Substring(0, 2) throws if the user's department code is shorter than two characters.
             // rc becomes part of the generated order number.
             string cYear = "00", rc = LogonDatas.cUserDep.Substring(0, 2);
@@ -191,9 +191,9 @@ namespace ElreLix
             wr_GenSQLStatement objSQLCommand = new wr_GenSQLStatement();
 
             str = @"select * from mis.FA_PO_Runno where Dep_Id='"+ SqlEscape(LogonDatas.cUserDep)+"'";
-            DataSet datasetx = ws.SQLSelect(str);
-            if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
-                cYear = datasetx.Tables[0].Rows[0]["Byear"].ToString().Trim();
+            DataSet ds = ws.SQLSelect(str);
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
+                cYear = ds.Tables[0].Rows[0]["Byear"].ToString().Trim();
             string cPO_Type = "";
             if (cPOType == "1")
                 cPO_Type = "บส";
@@ -250,21 +250,21 @@ namespace ElreLix
                 objSQLCommand.AddField("chk", " ");
                 objSQLCommand.createInsert("mis.FA_PO_Head");
                 
-                datasetx = ws.SQLSelect("select * from mis.FA_Buy_item where CutPaid_No='" + SqlEscape(cCutPaidNo) + "' order by item_no ");
-                if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+                ds = ws.SQLSelect("select * from mis.FA_Buy_item where CutPaid_No='" + SqlEscape(cCutPaidNo) + "' order by item_no ");
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // Item numbers are reassigned from 1 in item_no order, whatever the request's
                     // own numbering. For example, request items 3, 5, 9 become 1, 2, 3.
-                    for (int i = 0; i < datasetx.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
                         objSQLCommand.AddField("PO_No", cPONo);
                         objSQLCommand.AddField("item_no", (i + 1).ToString());
-                        objSQLCommand.AddField("PO_Item", datasetx.Tables[0].Rows[i]["Item"].ToString().Trim());
-                        objSQLCommand.AddField("Unit_Id", datasetx.Tables[0].Rows[i]["Unit_Id"].ToString().Trim());
-                        objSQLCommand.AddField("GPSC_Id", datasetx.Tables[0].Rows[i]["GPSC_Id"].ToString().Trim());
-                        objSQLCommand.AddField("Price", datasetx.Tables[0].Rows[i]["Price"].ToString().Trim());
-                        objSQLCommand.AddField("Num", datasetx.Tables[0].Rows[i]["Num"].ToString().Trim());
-                        objSQLCommand.AddField("Total_Amt", datasetx.Tables[0].Rows[i]["Total_Amt"].ToString().Trim());
+                        objSQLCommand.AddField("PO_Item", ds.Tables[0].Rows[i]["Item"].ToString().Trim());
+                        objSQLCommand.AddField("Unit_Id", ds.Tables[0].Rows[i]["Unit_Id"].ToString().Trim());
+                        objSQLCommand.AddField("GPSC_Id", ds.Tables[0].Rows[i]["GPSC_Id"].ToString().Trim());
+                        objSQLCommand.AddField("Price", ds.Tables[0].Rows[i]["Price"].ToString().Trim());
+                        objSQLCommand.AddField("Num", ds.Tables[0].Rows[i]["Num"].ToString().Trim());
+                        objSQLCommand.AddField("Total_Amt", ds.Tables[0].Rows[i]["Total_Amt"].ToString().Trim());
                         objSQLCommand.AddField("chk", " ");
                         objSQLCommand.createInsert("mis.FA_PO_Item");
                     }
@@ -285,9 +285,9 @@ namespace ElreLix
                     // a second one.
                     cEditStt = "2";
 
-                    tf = true;
+                    lChk = true;
                 }
-                return tf;
+                return lChk;
             }
             #endregion
             else
@@ -326,28 +326,28 @@ namespace ElreLix
                 // Items are replaced rather than merged. The old rows are deleted in the same
                 // batch, and the current request items are reinserted with fresh numbering.
                 objSQLCommand.AddStatement("delete from mis.FA_PO_Item where PO_No = '" + SqlEscape(txt_PO_No.Text.Trim()) + "'");
-                datasetx = ws.SQLSelect("select * from mis.FA_Buy_item where CutPaid_No='" + SqlEscape(cCutPaidNo) + "' order by item_no ");
-                if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+                ds = ws.SQLSelect("select * from mis.FA_Buy_item where CutPaid_No='" + SqlEscape(cCutPaidNo) + "' order by item_no ");
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    for (int i = 0; i < datasetx.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
                         objSQLCommand.AddField("PO_No", txt_PO_No.Text.Trim());
                         objSQLCommand.AddField("item_no", (i + 1).ToString());
-                        objSQLCommand.AddField("PO_Item", datasetx.Tables[0].Rows[i]["Item"].ToString().Trim());
-                        objSQLCommand.AddField("Unit_Id", datasetx.Tables[0].Rows[i]["Unit_Id"].ToString().Trim());
-                        objSQLCommand.AddField("GPSC_Id", datasetx.Tables[0].Rows[i]["GPSC_Id"].ToString().Trim());
-                        objSQLCommand.AddField("Price", datasetx.Tables[0].Rows[i]["Price"].ToString().Trim());
-                        objSQLCommand.AddField("Num", datasetx.Tables[0].Rows[i]["Num"].ToString().Trim());
-                        objSQLCommand.AddField("Total_Amt", datasetx.Tables[0].Rows[i]["Total_Amt"].ToString().Trim());
+                        objSQLCommand.AddField("PO_Item", ds.Tables[0].Rows[i]["Item"].ToString().Trim());
+                        objSQLCommand.AddField("Unit_Id", ds.Tables[0].Rows[i]["Unit_Id"].ToString().Trim());
+                        objSQLCommand.AddField("GPSC_Id", ds.Tables[0].Rows[i]["GPSC_Id"].ToString().Trim());
+                        objSQLCommand.AddField("Price", ds.Tables[0].Rows[i]["Price"].ToString().Trim());
+                        objSQLCommand.AddField("Num", ds.Tables[0].Rows[i]["Num"].ToString().Trim());
+                        objSQLCommand.AddField("Total_Amt", ds.Tables[0].Rows[i]["Total_Amt"].ToString().Trim());
                         objSQLCommand.AddField("chk", " ");
                         objSQLCommand.createInsert("mis.FA_PO_Item");
                     }
                 }
                 if (ws.SQLExecuteRun(objSQLCommand.Serialization()) > 0)
                 {
-                    tf = true;
+                    lChk = true;
                 }
-                return tf;
+                return lChk;
             }
         }
                               
@@ -356,13 +356,13 @@ namespace ElreLix
             DB_MIS1_WS ws = new DB_MIS1_WS();
             // Rows marked 'x' or 'X' count as cancelled and are ignored. If several live orders
             // share the cut-paid number, only the first returned is loaded.
-            DataSet datasetx = ws.SQLSelect("select PO_No,PO_Date,PO_DueDate from mis.FA_PO_Head where CutPaid_No = '" + SqlEscape(cCutPaidNo) + "' and chk not in('x','X') ");
-            if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+            DataSet ds = ws.SQLSelect("select PO_No,PO_Date,PO_DueDate from mis.FA_PO_Head where CutPaid_No = '" + SqlEscape(cCutPaidNo) + "' and chk not in('x','X') ");
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                txt_PO_No.Text = datasetx.Tables[0].Rows[0]["PO_No"].ToString().Trim();
+                txt_PO_No.Text = ds.Tables[0].Rows[0]["PO_No"].ToString().Trim();
                 bt_Delete.Enabled = true;
-                txt_PO_Date.Text = new ChkThaiDate().thaiDate(datasetx.Tables[0].Rows[0]["PO_Date"].ToString().Trim());
-                txt_PO_DueDate.Text = new ChkThaiDate().thaiDate(datasetx.Tables[0].Rows[0]["PO_DueDate"].ToString().Trim());
+                txt_PO_Date.Text = new ChkThaiDate().thaiDate(ds.Tables[0].Rows[0]["PO_Date"].ToString().Trim());
+                txt_PO_DueDate.Text = new ChkThaiDate().thaiDate(ds.Tables[0].Rows[0]["PO_DueDate"].ToString().Trim());
             }
 
             // Once an order number exists, the contract number can no longer be edited. For large
@@ -384,9 +384,9 @@ namespace ElreLix
             // existing order.
             if (cEditStt == "1")
             {
-                ThaiDate gregorian = new ThaiDate();
-                txt_PO_Date.Text = gregorian.getThaiDate();
-                txt_PO_DueDate.Text = gregorian.getThaiDate();
+                ThaiDate mDate = new ThaiDate();
+                txt_PO_Date.Text = mDate.getThaiDate();
+                txt_PO_DueDate.Text = mDate.getThaiDate();
             }
         }
 
@@ -399,16 +399,16 @@ namespace ElreLix
             bt_Save.Enabled = false;
             DB_MIS1_WS ws = new DB_MIS1_WS();
 
-            DataSet datasetx = ws.SQLSelect("select * from mis.FA_PO_item where PO_No ='" + SqlEscape(txt_PO_No.Text.Trim()) + "' and chk not in('x','X') ");
-            if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+            DataSet ds = ws.SQLSelect("select * from mis.FA_PO_item where PO_No ='" + SqlEscape(txt_PO_No.Text.Trim()) + "' and chk not in('x','X') ");
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 Naga_File File1 = new Naga_File();
                 // The template is copied to a working file each time, so filling never writes into
                 // po02.doc itself. The same working file is overwritten on every print.
                 File1.CopyFile(LogonDatas.cReportPath + "po02" + ".doc", LogonDatas.cReportPath + "po02_p.doc", true, true);
 
-                msWord msWord = new msWord();
-                if (msWord.Open(LogonDatas.cReportPath + "po02_p.doc", false))
+                msWord mWord = new msWord();
+                if (mWord.Open(LogonDatas.cReportPath + "po02_p.doc", false))
                 {
                     string cProcessType = "", cProcessTypeName = "",cPercen = "";
                     switch (cPOType)
@@ -432,46 +432,46 @@ namespace ElreLix
 
                     ThaiDate objthaiDate = new ThaiDate(txt_PO_Date.Text.Trim());
                     ThaiDate objthaiDate2 = new ThaiDate(txt_PO_DueDate.Text.Trim());
-                    msWord.Replace("[cProcessType]", cProcessType);
-                    msWord.Replace("[cPONo]", txt_PO_No.Text.Trim());
-                    msWord.Replace("[cName1]", txt_PO_Name1.Text.Trim());
-                    msWord.Replace("[cName2]", LogonDatas.cUserDep_Name);
-                    msWord.Replace("[cday]", objthaiDate.getThaiDay() + " เดือน " + objthaiDate.getThaiMonth() + " พ.ศ. " + objthaiDate.getThaiYear());
-                    msWord.Replace("[cDepart]", LogonDatas.cUserDep_Name);
-                    msWord.Replace("[cNo]", cCutPaidNo);
-                    msWord.Replace("[cDate]", txt_PO_Date.Text.Trim());
-                    msWord.Replace("[cPercen]", cPercen);
-                    msWord.Replace("[ceday]", objthaiDate2.getThaiDay() + " เดือน " + objthaiDate2.getThaiMonth() + " พ.ศ. " + objthaiDate2.getThaiYear()); 
-                    msWord.Replace("[cVAT]", cVATRate);
-                    msWord.Replace("[tax_amount]", cTaxAmt);
-                    msWord.Replace("[cTotal]", new BahtText().getBahtText(new Val(cTotalAmt).getDouble()));
-                    msWord.Replace("[Total]", cTotalAmt);
+                    mWord.Replace("[cProcessType]", cProcessType);
+                    mWord.Replace("[cPONo]", txt_PO_No.Text.Trim());
+                    mWord.Replace("[cName1]", txt_PO_Name1.Text.Trim());
+                    mWord.Replace("[cName2]", LogonDatas.cUserDep_Name);
+                    mWord.Replace("[cday]", objthaiDate.getThaiDay() + " เดือน " + objthaiDate.getThaiMonth() + " พ.ศ. " + objthaiDate.getThaiYear());
+                    mWord.Replace("[cDepart]", LogonDatas.cUserDep_Name);
+                    mWord.Replace("[cNo]", cCutPaidNo);
+                    mWord.Replace("[cDate]", txt_PO_Date.Text.Trim());
+                    mWord.Replace("[cPercen]", cPercen);
+                    mWord.Replace("[ceday]", objthaiDate2.getThaiDay() + " เดือน " + objthaiDate2.getThaiMonth() + " พ.ศ. " + objthaiDate2.getThaiYear()); 
+                    mWord.Replace("[cVAT]", cVATRate);
+                    mWord.Replace("[tax_amount]", cTaxAmt);
+                    mWord.Replace("[cTotal]", new BahtText().getBahtText(new Val(cTotalAmt).getDouble()));
+                    mWord.Replace("[Total]", cTotalAmt);
                     // The template table is assumed to hold room for 7 items. From 8 items on,
                     // rows are added so that each item gets its own row.
-                    if (datasetx.Tables[0].Rows.Count >= 8)
+                    if (ds.Tables[0].Rows.Count >= 8)
                     {
-                        msWord.InsertTableRows(2, 2, 2, datasetx.Tables[0].Rows.Count - 7);
+                        mWord.InsertTableRows(2, 2, 2, ds.Tables[0].Rows.Count - 7);
                     }
                     // Row 1 of table 2 is the header, so items start at row 2.
                     int ia = 2;
-                    for (int k = 0; k < datasetx.Tables[0].Rows.Count; k++)
+                    for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
                     {
-                        msWord.SetTableCell(2, ia, 1, (k + 1).ToString());
-                        msWord.SetTableCell(2, ia, 2, datasetx.Tables[0].Rows[k]["PO_Item"].ToString().Trim());
-                        msWord.SetTableCell(2, ia, 3, Convert.ToDouble(datasetx.Tables[0].Rows[k]["Price"].ToString().Trim()).ToString("N2"));
-                        msWord.SetTableCell(2, ia, 4, Convert.ToDouble(datasetx.Tables[0].Rows[k]["Num"].ToString().Trim()).ToString("N2"));
-                        msWord.SetTableCell(2, ia, 5, Convert.ToDouble(datasetx.Tables[0].Rows[k]["Total_Amt"].ToString().Trim()).ToString("N2"));
+                        mWord.SetTableCell(2, ia, 1, (k + 1).ToString());
+                        mWord.SetTableCell(2, ia, 2, ds.Tables[0].Rows[k]["PO_Item"].ToString().Trim());
+                        mWord.SetTableCell(2, ia, 3, Convert.ToDouble(ds.Tables[0].Rows[k]["Price"].ToString().Trim()).ToString("N2"));
+                        mWord.SetTableCell(2, ia, 4, Convert.ToDouble(ds.Tables[0].Rows[k]["Num"].ToString().Trim()).ToString("N2"));
+                        mWord.SetTableCell(2, ia, 5, Convert.ToDouble(ds.Tables[0].Rows[k]["Total_Amt"].ToString().Trim()).ToString("N2"));
                         ia += 1;
                     }
 
                     string cSql = "";
                     // The supplier is matched by tax_no against cSuppID. If no match is found, the
                     // address and id placeholders stay in the document unreplaced.
-                    datasetx = ws.SQLSelect("select * from mis.gf_Supplier where tax_no = '" + SqlEscape(cSuppID) + "' ");
-                    if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+                    ds = ws.SQLSelect("select * from mis.gf_Supplier where tax_no = '" + SqlEscape(cSuppID) + "' ");
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
-                        msWord.Replace("[cAddress]", datasetx.Tables[0].Rows[0]["supp_address"].ToString().Trim());
-                        msWord.Replace("[cpid]", datasetx.Tables[0].Rows[0]["supp_id"].ToString().Trim());
+                        mWord.Replace("[cAddress]", ds.Tables[0].Rows[0]["supp_address"].ToString().Trim());
+                        mWord.Replace("[cpid]", ds.Tables[0].Rows[0]["supp_id"].ToString().Trim());
                     }
 
                     cSql = @"select a.*,b.Supp_Name from
@@ -482,19 +482,19 @@ left join mis.gf_Supplier b on a.Supp_Id = b.supp_id
 where a.chk not in ('x','X') and a.CutPaid_No = '" + SqlEscape(cCutPaidNo) + @"'
 order by a.item_no";
 
-                    datasetx = ws.SQLSelect(cSql);
-                    if (datasetx.Tables.Count > 0 && datasetx.Tables[0].Rows.Count > 0)
+                    ds = ws.SQLSelect(cSql);
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
                         // The supplier name is taken from the first request item only.
-                        msWord.Replace("[SuppName]", datasetx.Tables[0].Rows[0]["Supp_Name"].ToString().Trim());
+                        mWord.Replace("[SuppName]", ds.Tables[0].Rows[0]["Supp_Name"].ToString().Trim());
                     }
                     // [cProcessType] is replaced again so that any occurrences inside rows added
                     // above also get filled.
-                    msWord.Replace("[cProcessType]", cProcessType);
-                    msWord.Replace("[cProcessTypeName]", cProcessTypeName);
+                    mWord.Replace("[cProcessType]", cProcessType);
+                    mWord.Replace("[cProcessTypeName]", cProcessTypeName);
                 }
                 // Word is shown even when the file failed to open.
-                msWord.SetVisible(true);
+                mWord.SetVisible(true);
                 bt_Save.Enabled = true;
             }
             else

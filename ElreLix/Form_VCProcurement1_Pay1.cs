@@ -62,14 +62,14 @@ namespace ElreLix
 
         private void bt_Save_Click(object sender, EventArgs e)
         {
-            DB_SQLServer_WS xSQL = new DB_MIS1_WS();
+            DB_SQLServer_WS xDB = new DB_MIS1_WS();
 
             if (CheckValid())
             {
                 // The date is written only while pay1_date is still blank. Once it is set,
                 // pressing the button again skips the update and only offers to print, so the
                 // first saved date stays.
-                DataSet ds = xSQL.SQLSelect("select CutPaid_No,pay1_date from mis.FA_ActivityPaid2 where CutPaid_No = '" + SqlText(cCutPaidNo) + "'  ");
+                DataSet ds = xDB.SQLSelect("select CutPaid_No,pay1_date from mis.FA_ActivityPaid2 where CutPaid_No = '" + SqlText(cCutPaidNo) + "'  ");
 
                 // If no record matches cCutPaidNo, the click does nothing and shows no message.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -118,45 +118,40 @@ namespace ElreLix
         /// <returns></returns>
         private bool CheckValid()
         {
-            bool bReturn = true;
             ThaiDate cThaiDate = new ThaiDate();
 
-            bool d2 = cThaiDate.CheckThaiDate(txt_Pay1_Date.Text.Trim());
-
-
-            if (!d2)
+            if (!cThaiDate.CheckThaiDate(txt_Pay1_Date.Text.Trim()))
             {
                 MessageBox.Show(this, "วันที่ไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
 
-            bReturn = true;
 
-            return bReturn;
+            return true;
         }
 
         private bool Save1()
         {
-            bool b = false;
+            bool lSaved = false;
 
             ChkThaiDate cChkThaidate = new ChkThaiDate();
 
-            DB_SQLServer_WS x1 = new DB_MIS1_WS();
+            DB_SQLServer_WS xDB = new DB_MIS1_WS();
 
-            wr_GenSQLStatement cSQL = new wr_GenSQLStatement();
+            wr_GenSQLStatement xSQL = new wr_GenSQLStatement();
 
             // The text box holds a Thai-format date. ChkThaiDate.thaiDate converts it before it is
             // embedded in the SQL.
-            cSQL.AddStatement("update mis.FA_ActivityPaid2 set pay1_date = '" + cChkThaidate.thaiDate(txt_Pay1_Date.Text.Trim()) + "' where CutPaid_No = '" + SqlText(cCutPaidNo) + "'");
+            xSQL.AddStatement("update mis.FA_ActivityPaid2 set pay1_date = '" + cChkThaidate.thaiDate(txt_Pay1_Date.Text.Trim()) + "' where CutPaid_No = '" + SqlText(cCutPaidNo) + "'");
 
             // Success means at least one row was updated. With zero rows affected, the caller
             // shows the save-failed message.
-            if (x1.SQLExecuteRun(cSQL.Serialization()) > 0)
+            if (xDB.SQLExecuteRun(xSQL.Serialization()) > 0)
             {
-                b = true;
+                lSaved = true;
             }
 
-            return b;
+            return lSaved;
         }
 
         private void Print1()
@@ -165,7 +160,7 @@ namespace ElreLix
             // Disabled while Word is filled so a second click cannot start another print. Both the
             // found and not-found branches turn it back on.
             bt_Save.Enabled = false;
-            DB_MIS1_WS x1 = new DB_MIS1_WS();
+            DB_MIS1_WS xDB = new DB_MIS1_WS();
 
             String cSqlQuery =
 @"
@@ -192,7 +187,7 @@ where a.CHK not in('x','X')
 and a.CutPaid_No ='" + SqlText(cCutPaidNo) + @"' and a.FA_Id='" + SqlText(LogonDatas.cFAId) + @"' ";
 
 
-            DataSet ds = x1.SQLSelect(cSqlQuery);
+            DataSet ds = xDB.SQLSelect(cSqlQuery);
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {

@@ -61,7 +61,7 @@ namespace ElreLix
                 f.setDatas("1", dg_BuyRV.Rows[0].Cells[4].Value.ToString().Trim());
             }
             f.ShowDialog(this);
-            string[] aAdd = (string[])f.getDatas();
+            string[] aAdd = f.getDatas();
             // The dialog returns fewer than four values when it is closed without adding, and then
             // no row is added.
             if (aAdd.Length >= 4)

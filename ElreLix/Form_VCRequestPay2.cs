@@ -513,10 +513,7 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
         /// </summary>
         private bool CheckValid()
         {
-            bool columnValid = true;
-            ThaiDate check = new ThaiDate();
-            bool valid = check.CheckThaiDate(txt_CutPaid_Date.Text.Trim());
-            if (!valid)
+            if (!new ThaiDate().CheckThaiDate(txt_CutPaid_Date.Text.Trim()))
             {
                 MessageBox.Show(this, "วันที่ไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -576,7 +573,7 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                     // refused.
                     if (cEditStt == "2")
                     {
-                        double nTotal = 0, nVat = 0;
+                        double nTotal = 0, nNewPaid = 0;
                         for (int i = 0; i < dg_BuyItem.Rows.Count; i++)
                         {
                             nTotal += Convert.ToDouble(dg_BuyItem.Rows[i].Cells[5].Value.ToString());
@@ -584,11 +581,11 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                        
                         if (cbb_Vat_Type.SelectedIndex==1)
                         {
-                            nVat = nTotal + Convert.ToDouble(txt_Vat_Amount.Text.Trim());
+                            nNewPaid = nTotal + Convert.ToDouble(txt_Vat_Amount.Text.Trim());
                         }
                         else
                         {
-                            nVat = nTotal;
+                            nNewPaid = nTotal;
                         }
 
                         cSql = @"select * from mis.FA_Buy2_head where CutPaid_No='" + SqlText(txt_CutPaid_No.Text.Trim()) + @"' and CHK not in('x','X') and FA_Id='"+SqlText(LogonDatas.cFAId)+"' ";
@@ -604,7 +601,7 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                         }
                         // Compared to the cent, since summed two-decimal amounts carry binary
                         // rounding error.
-                        if (Math.Round(nChkPaidAmt, 2) != Math.Round(nVat, 2))
+                        if (Math.Round(nChkPaidAmt, 2) != Math.Round(nNewPaid, 2))
                         {
                             MessageBox.Show(this, "กรุณาตรวจสอบยอดเงินจ่ายครั้งนี้ เนื่องจากยอดไม่ตรงกับยอดเดิม!", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
@@ -616,7 +613,7 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                         MessageBox.Show(this, "ยอดเงินงบประมาณไม่เพียงพอ ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
-                    return columnValid;
+                    return true;
                 }
             }
         }
@@ -799,9 +796,9 @@ and a.CutPaid_No='" + SqlText(cKey) + "'";
                 string cSave = cDB.SQLExecuteRun2(cSqlX.Serialization());
                 string[] cSaves = cSave.Split(',');
 
-                if (int.Parse(cSaves[0].ToString()) > 0)
+                if (int.Parse(cSaves[0]) > 0)
                 {
-                    txt_CutPaid_No.Text = cSaves[1].ToString().Trim();
+                    txt_CutPaid_No.Text = cSaves[1].Trim();
                     lSave = true;
                 }
                 return lSave;
@@ -1120,7 +1117,7 @@ and a.CutPaid_No ='" + SqlText(txt_CutPaid_No.Text.Trim()) + "' and a.FA_Id='" +
             {
                 // The divisor takes the logon VAT rate, not the rate box, so editing the rate box
                 // has no effect under inclusive VAT.
-                nVat = nPaid * LogonDatas.nVatRate / (100 + Convert.ToDouble(LogonDatas.nVatRate));
+                nVat = nPaid * LogonDatas.nVatRate / (100 + LogonDatas.nVatRate);
             }
             
             nExAmt = nIncomeAmt - nPaid;//ยอดคงเหลือ

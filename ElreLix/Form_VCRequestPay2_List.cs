@@ -30,7 +30,6 @@ namespace ElreLix
 
         private void bt_AddNew_Click(object sender, EventArgs e)
         {
-            var ws1 = new DB_MIS1_WS();
             Form_VCRequestPay2 cForm = new Form_VCRequestPay2();
             cForm.ShowDialog(this);
             LoadDatas("");
@@ -67,19 +66,18 @@ namespace ElreLix
         private void LoadDatas(string cKey)
         {
             var ws1 = new DB_MIS1_WS();
-            var fc1 = new wr_Lib1.ThaiFunction.ThaiDate();
-            string[] cNo6 = fc1.ConvertEngToThai(System.DateTime.Now.AddDays(-30)).Split('/');
-            string cTmp1 = "";
+            string[] aDate = new wr_Lib1.ThaiFunction.ThaiDate().ConvertEngToThai(System.DateTime.Now.AddDays(-30)).Split('/');
+            string cWhere = "";
             if (cKey != "")
             {
                 string cKeySql = cKey.Replace("'", "''");
-                cTmp1 = " and (CutPaid_No like '" + cKeySql + "%' or Buy_Name1 like '%" + cKeySql + "%') ";
+                cWhere = " and (CutPaid_No like '" + cKeySql + "%' or Buy_Name1 like '%" + cKeySql + "%') ";
             }
             else
-                cTmp1 = " and a.CutPaid_Date >='" + cNo6[2].ToString() + "-" + cNo6[1].ToString() + "-" + cNo6[0].ToString() + "'";
+                cWhere = " and a.CutPaid_Date >='" + aDate[2] + "-" + aDate[1] + "-" + aDate[0] + "'";
             string cSql = @"
 select a.CutPaid_No,a.CutPaid_Date,a.Act_id,a.Buy_Type,a.Buy_Name1,a.Buy_Rem1,a.Paid_Amt,a.Dep_id,a.chk,a.FA_Id from mis.FA_buy2_head a
-where a.Dep_id ='" + LogonDatas.cUserDep + "' " + cTmp1 + @"
+where a.Dep_id ='" + LogonDatas.cUserDep + "' " + cWhere + @"
 and a.chk not in('x','X') and a.FA_Id='" + LogonDatas.cFAId + @"'
 order by a.CutPaid_No DESC";
             var ds1 = ws1.SQLSelect(cSql);

@@ -11,7 +11,7 @@ namespace ElreLix
         /// Word rejects replacement text over 255 characters, so long text is inserted in
         /// 200-character chunks.
         /// </summary>
-        public void Replace(Word.Document oOcject, string cFText, string cRText)
+        public void Replace(Word.Document oDocument, string cFText, string cRText)
         {
             WordReplace2 oWordReplace2;
             oWordReplace2 = new WordReplace2();
@@ -25,7 +25,7 @@ namespace ElreLix
                 {
                     // Puts the chunk in front of the marker and keeps the marker in place for the
                     // next pass.
-                    oWordReplace2.Replace(ref oOcject, cFText, cText + cFText);
+                    oWordReplace2.Replace(ref oDocument, cFText, cText + cFText);
                     nPoint += nCount;
                     // Example: 450 chars gives chunks 0-199 and 200-399, then the last 50 replace
                     // the marker and end the loop.
@@ -39,11 +39,11 @@ namespace ElreLix
                     cText = cRText.Substring(nPoint, nCount);
                 }
                 // The final replacement removes the marker.
-                oWordReplace2.Replace(ref oOcject, cFText, cText);
+                oWordReplace2.Replace(ref oDocument, cFText, cText);
             }
             else
             {
-                oWordReplace2.Replace(ref oOcject, cFText, cRText);
+                oWordReplace2.Replace(ref oDocument, cFText, cRText);
             }
         }
 
@@ -51,23 +51,20 @@ namespace ElreLix
 
     public class WordReplace2
     {
-        public void ReplaceOld(ref Word.Document oOcject, string cFText, string cRText)
+        public void ReplaceOld(ref Word.Document oDocument, string cFText, string cRText)
         {
             object find = cFText;
             object replace = cRText;
             
-            object arg11 = System.Type.Missing;
-            oOcject.Content.Find.Execute(ref find,ref arg11, ref arg11, ref arg11, ref arg11, ref arg11, ref arg11, ref arg11, ref arg11,
-                ref replace, ref arg11 ,ref arg11, ref arg11, ref arg11, ref arg11);
-            find = null;
-            replace = null;
-            arg11 = null;
+            object oMissing = System.Type.Missing;
+            oDocument.Content.Find.Execute(ref find,ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing,
+                ref replace, ref oMissing ,ref oMissing, ref oMissing, ref oMissing, ref oMissing);
         }
         /// <summary>
         /// Late-bound call to Find.Execute over the whole document: index 0 is FindText and 9 is
         /// ReplaceWith, and the rest are omitted.
         /// </summary>
-        public void Replace(ref Word.Document oOcject, string FindText, string ReplaceText)
+        public void Replace(ref Word.Document oDocument, string FindText, string ReplaceText)
         {
             try
             {
@@ -82,7 +79,7 @@ namespace ElreLix
                 Parameters[6] = Type.Missing;
                 Parameters[7] = Type.Missing;
                 Parameters[8] = Type.Missing;
-                Parameters[9] = (object)ReplaceText;
+                Parameters[9] = ReplaceText;
                 Parameters[10] = Type.Missing;
                 Parameters[11] = Type.Missing;
                 Parameters[12] = Type.Missing;
@@ -90,7 +87,7 @@ namespace ElreLix
                 Parameters[14] = Type.Missing;
                 // Exceptions are swallowed, so a failed replace leaves the document unchanged
                 // without any error.
-                oOcject.Content.Find.GetType().InvokeMember("Execute", BindingFlags.InvokeMethod, null, oOcject.Content.Find, Parameters);
+                oDocument.Content.Find.GetType().InvokeMember("Execute", BindingFlags.InvokeMethod, null, oDocument.Content.Find, Parameters);
             }
             catch
             {
@@ -113,7 +110,7 @@ namespace ElreLix
             Parameters[6] = false;
             Parameters[7] = 1;
             Parameters[8] = false;
-            Parameters[9] = (object)ReplaceText;
+            Parameters[9] = ReplaceText;
             Parameters[10] = 2;
             Parameters[11] = false;
             Parameters[12] = false;

@@ -45,8 +45,7 @@ namespace ElreLix
 
         public void AddAccount(String AccNo, String AccParent, double Amt1, double Amt2, double Amt3, double Amt4)
         {
-            String[] astr = new string[0];
-            this.AddAccount(AccNo, AccParent, Amt1, Amt2, Amt3, Amt4, astr);
+            this.AddAccount(AccNo, AccParent, Amt1, Amt2, Amt3, Amt4, new string[0]);
         }
 
         /// <summary>
@@ -64,11 +63,9 @@ namespace ElreLix
             aData[3] = Amt4;
             aData = this.BalanceCalculate(aData);
 
-            String[] aDescript = AccDescript;
-
             this.aAccountNo.Add(AccNo);
             this.aAccountParent.Add(AccParent);
-            this.aAccountDescript.Add(aDescript);
+            this.aAccountDescript.Add(AccDescript);
             this.aAccountAmount.Add(aData);
 
             // Each account gets its own zeroed roll-up array. Child totals are kept apart from the

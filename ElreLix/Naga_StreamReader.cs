@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace ElreLix
 {
-    public class Naga_StramReader
+    public class Naga_StreamReader
     {
         /// <summary>
         /// Returns every line of the file, or an empty array if opening or reading fails.
