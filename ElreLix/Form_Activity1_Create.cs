@@ -341,10 +341,10 @@ namespace ElreLix
                 MessageBox.Show(this, "กรุณาเลือก แผนการใช้เงิน", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            // Pn1 adds up the amounts of the quarters that have a ticked month, in decimal so that
+            // nPlanSum adds up the amounts of the quarters that have a ticked month, in decimal so that
             // amounts with cents add up exactly. Mon_plan marks which quarters were included, so
             // each included quarter can later be checked for a non-zero amount.
-            decimal Pn1 = 0;
+            decimal nPlanSum = 0;
             double[] Mon_plan = new double[4];
             // Quarter 1 covers October–December, quarter 2 January–March, quarter 3 April–June and
             // quarter 4 July–September.
@@ -354,7 +354,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt1.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt1.Text);
+                nPlanSum = nPlanSum + Convert.ToDecimal(txt_Plan_Amt1.Text);
                 Mon_plan[0] = 1;
             }
             if (cb_Mon1.Checked == true || cb_Mon2.Checked == true || cb_Mon3.Checked == true)
@@ -363,7 +363,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt2.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt2.Text);
+                nPlanSum = nPlanSum + Convert.ToDecimal(txt_Plan_Amt2.Text);
                 Mon_plan[1] = 2;
             }
             if (cb_Mon4.Checked == true || cb_Mon5.Checked == true || cb_Mon6.Checked == true)
@@ -372,7 +372,7 @@ namespace ElreLix
                 {
                     txt_Plan_Amt3.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt3.Text);
+                nPlanSum = nPlanSum + Convert.ToDecimal(txt_Plan_Amt3.Text);
                 Mon_plan[2] = 3;
             }
             if (cb_Mon7.Checked == true || cb_Mon8.Checked == true || cb_Mon9.Checked == true)
@@ -381,19 +381,19 @@ namespace ElreLix
                 {
                     txt_Plan_Amt4.Text = "0.00";
                 }
-                Pn1 = Pn1 + Convert.ToDecimal(txt_Plan_Amt4.Text);
+                nPlanSum = nPlanSum + Convert.ToDecimal(txt_Plan_Amt4.Text);
                 Mon_plan[3] = 4;
             }
             // Together with the next check, this requires the plan sum to equal the budget. For
             // example, a budget of 1,000.00 with plans 300+300+400 passes, but 300+300+300 is
             // rejected.
-            if (Pn1 > Convert.ToDecimal(txt_Budget_Amt.Text))
+            if (nPlanSum > Convert.ToDecimal(txt_Budget_Amt.Text))
             {
                 MessageBox.Show(this, "แผนไตรมาส เกินจำนวนเงินงบประมาณ", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 chkPlan();
                 return false;
             }
-            if (Pn1 < Convert.ToDecimal(txt_Budget_Amt.Text.Trim()))
+            if (nPlanSum < Convert.ToDecimal(txt_Budget_Amt.Text.Trim()))
             {
                 MessageBox.Show(this, "กรุณาใส่ จำนวนเงินแผนไตรมาส ให้ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 chkPlan();
@@ -744,7 +744,7 @@ namespace ElreLix
         private void cb_Avg_Plan_Amt_CheckedChanged(object sender, EventArgs e)
         {
             // An empty budget box counts as zero.
-            Double Amt1 = new Val(txt_Budget_Amt.Text).getDouble() / 4;
+            Double nQuarterAmt = new Val(txt_Budget_Amt.Text).getDouble() / 4;
             if (cb_Avg_Plan_Amt.Checked)
             {
                 cb_Mon10.Checked = true;
@@ -759,10 +759,10 @@ namespace ElreLix
                 cb_Mon7.Checked = true;
                 cb_Mon8.Checked = true;
                 cb_Mon9.Checked = true;
-                txt_Plan_Amt1.Text = Amt1.ToString("N2");
-                txt_Plan_Amt2.Text = Amt1.ToString("N2");
-                txt_Plan_Amt3.Text = Amt1.ToString("N2");
-                txt_Plan_Amt4.Text = Amt1.ToString("N2");
+                txt_Plan_Amt1.Text = nQuarterAmt.ToString("N2");
+                txt_Plan_Amt2.Text = nQuarterAmt.ToString("N2");
+                txt_Plan_Amt3.Text = nQuarterAmt.ToString("N2");
+                txt_Plan_Amt4.Text = nQuarterAmt.ToString("N2");
             }
             else
             {

@@ -1059,7 +1059,7 @@ namespace ElreLix
         private void LoadBill1(string cKeyId)
         {
 
-            int num = 0;
+            int nCount = 0;
             // C = รายได้แผ่นดิน
             // D = รายได้บูรณทรัพย์สิน
             // E = เบิกเกินส่งคืน
@@ -1068,41 +1068,41 @@ namespace ElreLix
                 case "0":
                     if (cbb_bg_type.Text.Trim().Substring(0, 1) == "3")
                     {
-                        num = num + LoadBill2("#", "P");// สถาน
-                        num = num + LoadBill3("#", "P");// บุคคล
+                        nCount = nCount + LoadBill2("#", "P");// สถาน
+                        nCount = nCount + LoadBill3("#", "P");// บุคคล
                     }
                     else
                     {
                         if (" 45678".IndexOf(cbb_bg_type.Text.Trim().Substring(0, 1)) > 0)
                         {
-                            num = num + LoadBill2("#", "A");// หมวดการเงิน
+                            nCount = nCount + LoadBill2("#", "A");// หมวดการเงิน
                         }
                         else
                         {
                             // หน่วยงานอื่นๆ
-                            num = LoadBill2("0", ""); // เงิน
-                            num = num + LoadBill2("#", "B"); // อาคารและพื้นที่
-                            num = num + LoadBill2("#", "F"); // เงินบำรุง 
-                            num = num + LoadBill2("#", "O"); // รัฐบาล 
-                            num = num + LoadBill2("#", "R"); // รันศูนย์ 
-                            num = num + LoadBill2("#", "C"); // กองพัสดุ                           
+                            nCount = LoadBill2("0", ""); // เงิน
+                            nCount = nCount + LoadBill2("#", "B"); // อาคารและพื้นที่
+                            nCount = nCount + LoadBill2("#", "F"); // เงินบำรุง 
+                            nCount = nCount + LoadBill2("#", "O"); // รัฐบาล 
+                            nCount = nCount + LoadBill2("#", "R"); // รันศูนย์ 
+                            nCount = nCount + LoadBill2("#", "C"); // กองพัสดุ                           
                         }
                     }
                     break;
                 case "C":
-                    num = LoadBill4("C", "");
+                    nCount = LoadBill4("C", "");
                     break;
                 case "D":
-                    num = LoadBill4("D", "");
+                    nCount = LoadBill4("D", "");
                     break;
                 case "E":
-                    num = LoadBill4("E", "");
+                    nCount = LoadBill4("E", "");
                     break;
             }
 
-            if (num > 0)
+            if (nCount > 0)
             {
-                MessageBox.Show(this, "ดึงข้อมูลได้ " + num.ToString("0") + " รายการ");
+                MessageBox.Show(this, "ดึงข้อมูลได้ " + nCount.ToString("0") + " รายการ");
             }
             else
             {
@@ -3245,15 +3245,15 @@ namespace ElreLix
                             }
 						
 						    i = 13;
-						    string chkitemNo = "";
+						    string cDepSuffix = "";
 						    for (int j = 0; j < dt2.Rows.Count; j++)
 						    {
-                                chkitemNo = "";
+                                cDepSuffix = "";
                                 // A department code other than 0000 in its first four characters
                                 // is appended to the line description as "(xxxxx)".
                                 if (dt2.Rows[j]["Dep_Id"].ToString().Substring(0, 4) != "0000")
                                 {
-                                    chkitemNo = " (" + dt2.Rows[j]["Dep_Id"].ToString().Substring(0, 5) + ")";
+                                    cDepSuffix = " (" + dt2.Rows[j]["Dep_Id"].ToString().Substring(0, 5) + ")";
                                 }
                                 
                                 newWorksheet.Cells[i, 2] = dt2.Rows[j]["Account_No"].ToString();
@@ -3262,12 +3262,12 @@ namespace ElreLix
 							    // every other line to the credit columns.
 							    if ((new Val(dt2.Rows[j]["DR_Amount"].ToString())).getDouble()>0)
 							    {
-								    newWorksheet.Cells[i, 3] = dt2.Rows[j]["Description"].ToString()+chkitemNo ;
+								    newWorksheet.Cells[i, 3] = dt2.Rows[j]["Description"].ToString()+cDepSuffix ;
 								    newWorksheet.Cells[i, 6] = dt2.Rows[j]["DR_Amount"].ToString();
 							    }
 							    else
 							    {
-								    newWorksheet.Cells[i, 4] = dt2.Rows[j]["Description"].ToString() + chkitemNo ;
+								    newWorksheet.Cells[i, 4] = dt2.Rows[j]["Description"].ToString() + cDepSuffix ;
 								    newWorksheet.Cells[i, 7] = dt2.Rows[j]["CR_Amount"].ToString();
 							    }
 							

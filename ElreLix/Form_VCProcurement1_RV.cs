@@ -328,16 +328,16 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                     // type. After that, only a change from the row before adds a name. Codes
                     // 01,01,02 give "invoice/delivery note", while 01,02,01 lists the invoice
                     // twice.
-                    string cRv3 = "##";
+                    string cLastType = "##";
                     for (int i = 0; i < dg_BuyRV.Rows.Count; i++)
                     {
                         // Each document adds a trailing comma, and the last character is cut off
                         // before the text is replaced into the template.
                         cBill = cBill + " เล่มที่/เลขที่ " + dg_BuyRV.Rows[i].Cells[3].Value.ToString().Trim() + " วันที่ " + dg_BuyRV.Rows[i].Cells[2].Value.ToString().Trim() + ",";
-                        if (dg_BuyRV.Rows[i].Cells[1].Value.ToString().Substring(0, 2).Trim() != cRv3)
+                        if (dg_BuyRV.Rows[i].Cells[1].Value.ToString().Substring(0, 2).Trim() != cLastType)
                         {
                             cRv1 = cRv1 + RvName(dg_BuyRV.Rows[i].Cells[1].Value.ToString().Substring(0, 2).Trim()) + "/";
-                            cRv3 = dg_BuyRV.Rows[i].Cells[1].Value.ToString().Substring(0, 2).Trim();
+                            cLastType = dg_BuyRV.Rows[i].Cells[1].Value.ToString().Substring(0, 2).Trim();
                         }
                     }
                     //หากมีรายการมากกว่า 8 รายการ ให้เพิ่มแถว ไปเรื่อยๆตามจำนวนรายการที่หายไป
@@ -367,9 +367,9 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
 
                         n = 1;
                         string cHead = "";
-                        string cNames = "";
-                        cNames = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
-                        DataSet dsCR = oMisWs.SQLSelect(cNames);
+                        string cSqlCR = "";
+                        cSqlCR = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
+                        DataSet dsCR = oMisWs.SQLSelect(cSqlCR);
                         if (dsCR.Tables.Count > 0 && dsCR.Tables[0].Rows.Count > 0)
                         {
                             //insert row
@@ -403,9 +403,9 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
 
                         int n = 1;
                         string cHead = "";
-                        string cNames = "";
-                        cNames = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
-                        DataSet dsCR = oMisWs.SQLSelect(cNames);
+                        string cSqlCR = "";
+                        cSqlCR = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
+                        DataSet dsCR = oMisWs.SQLSelect(cSqlCR);
                         if (dsCR.Tables.Count > 0 && dsCR.Tables[0].Rows.Count > 0)
                         {
                             //insert row
@@ -523,9 +523,9 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                         msWord1.Replace("[Total]", nTotal[0].ToString("N2"));
                         int n = 1;
                         string cHead = "";
-                        string cNames = "";
-                        cNames = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
-                        DataSet dsCR = oMisWs.SQLSelect(cNames);
+                        string cSqlCR = "";
+                        cSqlCR = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
+                        DataSet dsCR = oMisWs.SQLSelect(cSqlCR);
                         if (dsCR.Tables.Count > 0 && dsCR.Tables[0].Rows.Count > 0)
                         {
                             //insert row
@@ -567,9 +567,9 @@ where a.CutPaid_No = '" + SqlText(cCutPaidNo) + "' and a.FA_Id='" + SqlText(Logo
                         msWord1.Replace("[Total]", nTotal[0].ToString("N2"));
                         int n = 1;
                         string cHead = "";
-                        string cNames = "";
-                        cNames = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
-                        DataSet dsCR = oMisWs.SQLSelect(cNames);
+                        string cSqlCR = "";
+                        cSqlCR = @"select CR_Id,CR_Name,Item_Count from mis.FA_Buy_CRList where CutPaid_No = '" + SqlText(cCutPaidNo) + @"' order by Item_Count ";
+                        DataSet dsCR = oMisWs.SQLSelect(cSqlCR);
                         if (dsCR.Tables.Count > 0 && dsCR.Tables[0].Rows.Count > 0)
                         {
                             //insert row

@@ -264,7 +264,7 @@ namespace ElreLix
                         XRowData[5] = ds.Tables[0].Rows[i]["FA_Id"].ToString().Trim() +", " + ds.Tables[0].Rows[i]["FA_Name"].ToString().Trim();
                         for (Int32 j = 0; j < 12; j++)
                         {
-                            string x = "";
+                            string cMonths = "";
                             // ScheduleMonth holds twelve flag characters in fiscal order, with
                             // index 0 for October and index 11 for September. Each '1' adds that
                             // month's short name, so "100000000001" shows as "ต.ค.,ก.ย.,",
@@ -272,53 +272,53 @@ namespace ElreLix
                             // throws here.
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[0].ToString() == "1")
                             {
-                                x = x + "ต.ค.,";
+                                cMonths = cMonths + "ต.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[1].ToString() == "1")
                             {
-                                x = x + "พ.ย.,";
+                                cMonths = cMonths + "พ.ย.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[2].ToString() == "1")
                             {
-                                x = x + "ธ.ค.,";
+                                cMonths = cMonths + "ธ.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[3].ToString() == "1")
                             {
-                                x = x + "ม.ค.,";
+                                cMonths = cMonths + "ม.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[4].ToString() == "1")
                             {
-                                x = x + "ก.พ.,";
+                                cMonths = cMonths + "ก.พ.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[5].ToString() == "1")
                             {
-                                x = x + "มี.ค.,";
+                                cMonths = cMonths + "มี.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[6].ToString() == "1")
                             {
-                                x = x + "เม.ย.,";
+                                cMonths = cMonths + "เม.ย.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[7].ToString() == "1")
                             {
-                                x = x + "พ.ค.,";
+                                cMonths = cMonths + "พ.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[8].ToString() == "1")
                             {
-                                x = x + "มิ.ย.,";
+                                cMonths = cMonths + "มิ.ย.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[9].ToString() == "1")
                             {
-                                x = x + "ก.ค.,";
+                                cMonths = cMonths + "ก.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[10].ToString() == "1")
                             {
-                                x = x + "ส.ค.,";
+                                cMonths = cMonths + "ส.ค.,";
                             }
                             if (ds.Tables[0].Rows[i]["ScheduleMonth"].ToString()[11].ToString() == "1")
                             {
-                                x = x + "ก.ย.,";
+                                cMonths = cMonths + "ก.ย.,";
                             }
-                            XRowData[6] = x;
+                            XRowData[6] = cMonths;
                         }
                         dg_Activity.Rows.Add(XRowData);
                     }
