@@ -777,7 +777,7 @@ namespace ElreLix
 					{
 						int nRow = table.Rows.Count;
 						table.Rows.Add(new object[]
-							{ (nRow + 1).ToString(), "", "", "", "", Convert.ToDouble(0), "", ""
+							{ (nRow + 1).ToString(), "", "", "", "", 0.0, "", ""
 							, "", actbtype.GetNameByKey("00000", aDP), actbtype.GetNameByKey("10", aFD) });
 						SetAccount(table, nRow, result[i].ToString());
 					}

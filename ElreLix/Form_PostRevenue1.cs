@@ -699,7 +699,7 @@ namespace ElreLix
 					for (int i=0;i<ds2.Tables[0].Rows.Count;i++)
 					{
 						table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
 							
 						j++;
 						table.Rows[j-1][0] = j.ToString("0");
@@ -950,17 +950,17 @@ namespace ElreLix
 					if (i >= 0)
 					{
 						string[] str = result[0].ToString().Split(new char[] { ',' });
-						table.Rows[i][2] = str[0].ToString();
-						table.Rows[i][3] = str[2].ToString();
-						if (str[3].ToString().Trim().Length > 0)
+						table.Rows[i][2] = str[0];
+						table.Rows[i][3] = str[2];
+						if (str[3].Trim().Length > 0)
 						{ 
-							table.Rows[i][4] = str[3].ToString();
+							table.Rows[i][4] = str[3];
 						}
 						else
 						{ 
-							table.Rows[i][4] = str[1].ToString();
+							table.Rows[i][4] = str[1];
 						}
-						table.Rows[i][6] = str[4].ToString();
+						table.Rows[i][6] = str[4];
 						table.Rows[i][8] = cbb_bg_type.Text;
                     }
 					
@@ -1237,7 +1237,7 @@ namespace ElreLix
                 for (int i = 0; i < lds2.Tables[0].Rows.Count; i++)
                 {
                     table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
 
 
                     j++;
@@ -1355,7 +1355,7 @@ namespace ElreLix
                         for (int i2 = 0; i2 < lds22.Tables[0].Rows.Count; i2++)
                         {
                             table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
 
 
                             j++;
@@ -1467,7 +1467,7 @@ namespace ElreLix
                 for (int i = 0; i < lds1.Tables[0].Rows.Count; i++)
                 {
                     table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
 
                     j++;
                     chknoStr = "บร." + lds1.Tables[0].Rows[i]["No"].ToString().Trim();
@@ -1623,7 +1623,7 @@ namespace ElreLix
                 for (int i2 = 0; i2 < lds22.Tables[0].Rows.Count; i2++)
                 {
                     table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "11" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "11" });
 
 
                     j++;
@@ -1737,7 +1737,7 @@ namespace ElreLix
                 {
 
                     // These rows take fund "11" by default, while the MIS-based loads use "10".
-                    table.Rows.Add(new object[] 							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "11" });
+                    table.Rows.Add(new object[] 							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "11" });
                     j++;
                     table.Rows[j - 1][0] = j.ToString().Trim();
                     table.Rows[j - 1][1] = lds22.Tables[0].Rows[i2]["bill_no"].ToString();
@@ -1775,7 +1775,7 @@ namespace ElreLix
 		{
             int retValue = 0;
 
-            // The raw Thai-format date text is compared with Paid_Date, not the converted SQL
+            // The raw Thai-format date text is compared with Paid_Date, not a converted SQL
             // date, so the view must store dates in the same form as Post_Date.
             string sdatePost = SqlText(Post_Date.Text);
 
@@ -1823,7 +1823,7 @@ namespace ElreLix
                     lds1.Tables[0].Rows[i]["SubAcc_Name"] = " ";
                     
                     table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "1" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "1" , "00000" , "10" });
                     j++;
 
                     table.Rows[j - 1][0] = j.ToString().Trim();
@@ -1914,7 +1914,7 @@ namespace ElreLix
                     lds1.Tables[0].Rows[i]["SubAcc_Name"] = " ";
                     
                     table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "1" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "1" , "00000" , "10" });
                     j++;
 
                     table.Rows[j - 1][0] = j.ToString().Trim();
@@ -2066,22 +2066,22 @@ namespace ElreLix
                         str = result[i].ToString().Split(new char[] { ',' });
 
                         table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
                         cRows++;
 
                         table.Rows[cRows - 1][0] = cRows.ToString().Trim();
                         table.Rows[cRows - 1][1] = "";
-                        table.Rows[cRows - 1][2] = str[0].ToString();
-                        table.Rows[cRows - 1][3] = str[2].ToString();
-                        if (str[3].ToString().Trim().Length > 0)
+                        table.Rows[cRows - 1][2] = str[0];
+                        table.Rows[cRows - 1][3] = str[2];
+                        if (str[3].Trim().Length > 0)
                         {
-                            table.Rows[cRows - 1][4] = str[3].ToString();
+                            table.Rows[cRows - 1][4] = str[3];
                         }
                         else
                         {
-                            table.Rows[cRows - 1][4] = str[1].ToString();
+                            table.Rows[cRows - 1][4] = str[1];
                         }
-                        table.Rows[cRows - 1][6] = str[4].ToString();
+                        table.Rows[cRows - 1][6] = str[4];
                         table.Rows[cRows - 1][8] = cbb_bg_type.Text;
 
                         table.Rows[cRows - 1][9] = actbtype.GetNameByKey(table.Rows[cRows - 1][9].ToString(), aDP); ;
@@ -2277,10 +2277,10 @@ namespace ElreLix
 					// and the key is the new receipt number.
 					string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { ',' });
 					
-					if (Int32.Parse(str[0].ToString()) > 0)
+					if (Int32.Parse(str[0]) > 0)
 					{
-						Refer_No.Text = str[1].ToString().Trim();
-						cKeyN = str[1].ToString().Trim();
+						Refer_No.Text = str[1].Trim();
+						cKeyN = str[1].Trim();
 					}
 					else
 					{
@@ -2584,10 +2584,10 @@ namespace ElreLix
 
                     string[] str = (new wr_DBNAGA1.DB_MIS1_WS()).SQLExecuteRun2( sCmd.Serialization()).Split(new char[] { ',' });
 
-                    if (Int32.Parse(str[0].ToString()) > 0)
+                    if (Int32.Parse(str[0]) > 0)
                     {
-                        cGLBook_No = str[1].ToString().Trim();
-                        cKeyN = str[1].ToString().Trim();
+                        cGLBook_No = str[1].Trim();
+                        cKeyN = str[1].Trim();
                     }
                     else
                     {
@@ -3404,7 +3404,7 @@ namespace ElreLix
 
                         for (int k = 1; k < aAmount.Count; k++)
                         table.Rows.Add(new object[] 
-							{ "", "", "" , "" , "" , Convert.ToDouble(0), "", "" , "2" , "00000" , "10" });
+							{ "", "", "" , "" , "" , 0.0, "", "" , "2" , "00000" , "10" });
 
                         for (int i = table.Rows.Count-1; i>nRow; i--)
                         {
@@ -3485,7 +3485,7 @@ namespace ElreLix
 			int retValue = -1;
 			for (int i = 0 ; i<SubIdArr.Length;i++)
 			{
-				if (cSubId == SubIdArr[i].ToString())
+				if (cSubId == SubIdArr[i])
 				{
 					retValue = i ;
 					break;

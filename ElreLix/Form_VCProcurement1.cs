@@ -894,9 +894,9 @@ namespace ElreLix
                 // back in the form.
                 string cMsg = xDB.SQLExecuteRun2(xSQL.Serialization());
                 string[] aM = cMsg.Split(',');
-                if (int.Parse(aM[0].ToString()) > 0)
+                if (int.Parse(aM[0]) > 0)
                 {
-                    txt_CutPaid_No.Text = aM[1].ToString().Trim();
+                    txt_CutPaid_No.Text = aM[1].Trim();
                     chkS = true;
                 }
                 return chkS;

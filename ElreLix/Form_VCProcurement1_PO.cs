@@ -184,14 +184,14 @@ namespace ElreLix
         {
             bool lChk = false;
             // Substring(0, 2) throws if the user's department code is shorter than two characters.
-            // rc becomes part of the generated order number.
-            string cYear = "00", rc = LogonDatas.cUserDep.Substring(0, 2);
-            string str = "";
+            // cDepPrefix becomes part of the generated order number.
+            string cYear = "00", cDepPrefix = LogonDatas.cUserDep.Substring(0, 2);
+            string cSql = "";
             DB_MIS1_WS ws = new DB_MIS1_WS();
             wr_GenSQLStatement objSQLCommand = new wr_GenSQLStatement();
 
-            str = @"select * from mis.FA_PO_Runno where Dep_Id='"+ SqlEscape(LogonDatas.cUserDep)+"'";
-            DataSet ds = ws.SQLSelect(str);
+            cSql = @"select * from mis.FA_PO_Runno where Dep_Id='"+ SqlEscape(LogonDatas.cUserDep)+"'";
+            DataSet ds = ws.SQLSelect(cSql);
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 cYear = ds.Tables[0].Rows[0]["Byear"].ToString().Trim();
             string cPO_Type = "";
@@ -214,8 +214,8 @@ namespace ElreLix
             {
                 // The department's counter row is read and incremented in the same batch as the
                 // inserts. The generated number is prefix + department + year + "$0", built from the FA id,
-                // type letters, rc and cYear.
-                objSQLCommand.setRunning("กท." + LogonDatas.cFAId + cPO_Type + rc + cYear + "$0", "select Byear,runno1 from mis.FA_PO_Runno where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", "update mis.FA_PO_Runno set runno1=runno1+1 where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", 1, 4, 1);
+                // type letters, cDepPrefix and cYear.
+                objSQLCommand.setRunning("กท." + LogonDatas.cFAId + cPO_Type + cDepPrefix + cYear + "$0", "select Byear,runno1 from mis.FA_PO_Runno where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", "update mis.FA_PO_Runno set runno1=runno1+1 where Dep_Id='" + SqlEscape(LogonDatas.cUserDep) + "'", 1, 4, 1);
                 objSQLCommand.AddField("Budget_Year", LogonDatas.cBudgetYear);
                 objSQLCommand.AddField("CutPaid_No", cCutPaidNo);
                 objSQLCommand.AddField("PO_No", cPONo);
@@ -273,14 +273,14 @@ namespace ElreLix
                 // The reply is expected as "count,number". int.Parse throws if the first part is
                 // not numeric, and a reply without a comma throws when cResults[1] is read.
                 string[] cResults = cResult.Split(new char[] { ',' });
-                if (int.Parse(cResults[0].ToString()) > 0)
+                if (int.Parse(cResults[0]) > 0)
                 {
                     // The number shown must match what was stored: the typed contract number for
                     // large totals, otherwise the generated one.
                     if (new Val(cTotalAmt).getDouble() >= 100000)
                         txt_PO_No.Text = cPONo;
                     else
-                        txt_PO_No.Text = cResults[1].ToString().Trim();
+                        txt_PO_No.Text = cResults[1].Trim();
                     // Switching to "2" makes the next save update this order instead of inserting
                     // a second one.
                     cEditStt = "2";
@@ -402,10 +402,10 @@ namespace ElreLix
             DataSet ds = ws.SQLSelect("select * from mis.FA_PO_item where PO_No ='" + SqlEscape(txt_PO_No.Text.Trim()) + "' and chk not in('x','X') ");
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                Naga_File File1 = new Naga_File();
+                Naga_File mNaga = new Naga_File();
                 // The template is copied to a working file each time, so filling never writes into
                 // po02.doc itself. The same working file is overwritten on every print.
-                File1.CopyFile(LogonDatas.cReportPath + "po02" + ".doc", LogonDatas.cReportPath + "po02_p.doc", true, true);
+                mNaga.CopyFile(LogonDatas.cReportPath + "po02.doc", LogonDatas.cReportPath + "po02_p.doc", true, true);
 
                 msWord mWord = new msWord();
                 if (mWord.Open(LogonDatas.cReportPath + "po02_p.doc", false))
@@ -430,18 +430,18 @@ namespace ElreLix
                             break;
                     }
 
-                    ThaiDate objthaiDate = new ThaiDate(txt_PO_Date.Text.Trim());
-                    ThaiDate objthaiDate2 = new ThaiDate(txt_PO_DueDate.Text.Trim());
+                    ThaiDate mPODate = new ThaiDate(txt_PO_Date.Text.Trim());
+                    ThaiDate mDueDate = new ThaiDate(txt_PO_DueDate.Text.Trim());
                     mWord.Replace("[cProcessType]", cProcessType);
                     mWord.Replace("[cPONo]", txt_PO_No.Text.Trim());
                     mWord.Replace("[cName1]", txt_PO_Name1.Text.Trim());
                     mWord.Replace("[cName2]", LogonDatas.cUserDep_Name);
-                    mWord.Replace("[cday]", objthaiDate.getThaiDay() + " เดือน " + objthaiDate.getThaiMonth() + " พ.ศ. " + objthaiDate.getThaiYear());
+                    mWord.Replace("[cday]", mPODate.getThaiDay() + " เดือน " + mPODate.getThaiMonth() + " พ.ศ. " + mPODate.getThaiYear());
                     mWord.Replace("[cDepart]", LogonDatas.cUserDep_Name);
                     mWord.Replace("[cNo]", cCutPaidNo);
                     mWord.Replace("[cDate]", txt_PO_Date.Text.Trim());
                     mWord.Replace("[cPercen]", cPercen);
-                    mWord.Replace("[ceday]", objthaiDate2.getThaiDay() + " เดือน " + objthaiDate2.getThaiMonth() + " พ.ศ. " + objthaiDate2.getThaiYear()); 
+                    mWord.Replace("[ceday]", mDueDate.getThaiDay() + " เดือน " + mDueDate.getThaiMonth() + " พ.ศ. " + mDueDate.getThaiYear()); 
                     mWord.Replace("[cVAT]", cVATRate);
                     mWord.Replace("[tax_amount]", cTaxAmt);
                     mWord.Replace("[cTotal]", new BahtText().getBahtText(new Val(cTotalAmt).getDouble()));
@@ -453,15 +453,15 @@ namespace ElreLix
                         mWord.InsertTableRows(2, 2, 2, ds.Tables[0].Rows.Count - 7);
                     }
                     // Row 1 of table 2 is the header, so items start at row 2.
-                    int ia = 2;
+                    int iRow = 2;
                     for (int k = 0; k < ds.Tables[0].Rows.Count; k++)
                     {
-                        mWord.SetTableCell(2, ia, 1, (k + 1).ToString());
-                        mWord.SetTableCell(2, ia, 2, ds.Tables[0].Rows[k]["PO_Item"].ToString().Trim());
-                        mWord.SetTableCell(2, ia, 3, Convert.ToDouble(ds.Tables[0].Rows[k]["Price"].ToString().Trim()).ToString("N2"));
-                        mWord.SetTableCell(2, ia, 4, Convert.ToDouble(ds.Tables[0].Rows[k]["Num"].ToString().Trim()).ToString("N2"));
-                        mWord.SetTableCell(2, ia, 5, Convert.ToDouble(ds.Tables[0].Rows[k]["Total_Amt"].ToString().Trim()).ToString("N2"));
-                        ia += 1;
+                        mWord.SetTableCell(2, iRow, 1, (k + 1).ToString());
+                        mWord.SetTableCell(2, iRow, 2, ds.Tables[0].Rows[k]["PO_Item"].ToString().Trim());
+                        mWord.SetTableCell(2, iRow, 3, Convert.ToDouble(ds.Tables[0].Rows[k]["Price"].ToString().Trim()).ToString("N2"));
+                        mWord.SetTableCell(2, iRow, 4, Convert.ToDouble(ds.Tables[0].Rows[k]["Num"].ToString().Trim()).ToString("N2"));
+                        mWord.SetTableCell(2, iRow, 5, Convert.ToDouble(ds.Tables[0].Rows[k]["Total_Amt"].ToString().Trim()).ToString("N2"));
+                        iRow += 1;
                     }
 
                     string cSql = "";
