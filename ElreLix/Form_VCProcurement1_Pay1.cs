@@ -126,7 +126,6 @@ namespace ElreLix
                 return false;
             }
 
-
             return true;
         }
 
